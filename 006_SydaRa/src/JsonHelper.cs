@@ -1,0 +1,53 @@
+using Awesomium.Windows.Controls;
+using Model;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Newtonsoft.Json.Serialization;
+using ReturnJson;
+using SydaRa.Constants;
+using SydaRa.Module.Pacs;
+using BraveTra.Engine.Setting;
+using System;
+using System.Linq;
+using SydaRa.Module.Remote;
+
+
+namespace SydaRa {
+    /// <summary>
+    /// 小型的json解析方法
+    /// </summary>
+    public class JsonHelper {
+
+        public static string readKey(string from, string key) {
+
+            try {
+                if(string.IsNullOrEmpty(from)) return null;
+
+                JObject jsonObject = (JObject)JavaScriptConvert.DeserializeObject(from);
+                JToken value;
+
+                jsonObject.TryGetValue(key, out value);
+                // Empty input, a missing key, or text that is not a JSON object all give null.
+                // Trim strips the quotes a string token shows.
+                if(value != null) return value.ToString().Trim(new char[] { '"' });
+                return null;
+            }
+            catch(Exception) {
+                return null;
+            }
+
+        }
+        public static string readKeyJson(string from, string key) {
+            if(string.IsNullOrEmpty(from)) return null;
+
+            JObject jsonObject = (JObject)JavaScriptConvert.DeserializeObject(from);
+            JToken value;
+
+            jsonObject.TryGetValue(key, out value);
+            if(value != null)
+                return "{\"" + value.Parent.ToString().Trim(new char[] { '"' }) + "}";
+            return null;
+        }
+
+    }
+}
