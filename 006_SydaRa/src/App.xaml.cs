@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace SydaRa
+{
+    public partial class App : Application
+    {
+    }
+}
