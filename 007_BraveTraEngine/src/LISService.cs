@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using System.Linq;
-using BraveTra.Engine.Entity;
 
 namespace BraveTra.Engine
 {

@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
 using System.Xml.Serialization;
-using BraveTra.Utility;
 
 
 using Newtonsoft.Json;

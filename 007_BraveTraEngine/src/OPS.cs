@@ -4,7 +4,6 @@ using System.Linq;
 using BraveTra.Engine.Ser_GetOpHisInfo;
 using log4net;
 using System.Xml.Serialization;
-using BraveTra.Utility;
 using Newtonsoft.Json;
 namespace BraveTra.Engine
 {

@@ -1,6 +1,4 @@
 namespace BraveTra.Engine {
-using BraveTra.Engine.Ser_Temperature;
-using BraveTra.Engine.Ser_DisInfo;
 using System;
 using System.Collections.Generic;
 using System.Windows;

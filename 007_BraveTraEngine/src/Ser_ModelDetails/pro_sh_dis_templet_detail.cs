@@ -2,7 +2,6 @@ namespace BraveTra.Engine.Ser_ModelDetails
 {
 	/// <remarks/>
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-	[System.Diagnostics.DebuggerStepThroughAttribute()]
 	[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
 	[System.ServiceModel.ServiceContractAttribute()]
 	public interface pro_sh_dis_templet_detail {

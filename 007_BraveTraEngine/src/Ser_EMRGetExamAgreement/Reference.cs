@@ -1,0 +1,75 @@
+namespace BraveTra.Engine.Ser_EMRGetExamAgreement
+{
+    using System;
+    using System.ComponentModel;
+    using System.ServiceModel;
+    using System.Xml.Schema;
+    using System.Xml.Serialization;
+
+    [MessageContract(WrapperName="proc_emr_get_exam_agreement_Request", WrapperNamespace="http://ws.server.example/proc_emr_get_exam_agreement", IsWrapped=true)]
+    public class proc_emr_get_exam_agreement_Request
+    {
+        [MessageBodyMember(Namespace="http://ws.server.example/proc_emr_get_exam_agreement", Order=0)]
+        [XmlElement("request", Form=XmlSchemaForm.Unqualified)]
+        public proc_emr_get_exam_agreement_RequestRecord[] request;
+
+        public proc_emr_get_exam_agreement_Request() {
+        }
+
+        public proc_emr_get_exam_agreement_Request(proc_emr_get_exam_agreement_RequestRecord[] request) {
+            this.request = request;
+        }
+    }
+
+    [MessageContract(WrapperName="proc_emr_get_exam_agreement_Response", WrapperNamespace="http://ws.server.example/proc_emr_get_exam_agreement", IsWrapped=true)]
+    public class proc_emr_get_exam_agreement_Response
+    {
+        [MessageBodyMember(Namespace="http://ws.server.example/proc_emr_get_exam_agreement", Order=0)]
+        [XmlElement("response", Form=XmlSchemaForm.Unqualified)]
+        public proc_emr_get_exam_agreement_ResponseRecord[] response;
+
+        public proc_emr_get_exam_agreement_Response() {
+        }
+
+        public proc_emr_get_exam_agreement_Response(proc_emr_get_exam_agreement_ResponseRecord[] response) {
+            this.response = response;
+        }
+    }
+
+    [Serializable]
+    [XmlType(Namespace="http://ws.server.example/proc_emr_get_exam_agreement")]
+    public class proc_emr_get_exam_agreement_RequestRecord : object, INotifyPropertyChanged
+    {
+        private string fACT_SNOField;
+
+        [XmlElement(Form=XmlSchemaForm.Unqualified, Order=0)]
+        public string FACT_SNO {
+            get { return this.fACT_SNOField; }
+            set { this.fACT_SNOField = value; this.RaisePropertyChanged("FACT_SNO"); }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [Serializable]
+    [XmlType(Namespace="http://ws.server.example/proc_emr_get_exam_agreement")]
+    public class proc_emr_get_exam_agreement_ResponseRecord : object, INotifyPropertyChanged
+    {
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

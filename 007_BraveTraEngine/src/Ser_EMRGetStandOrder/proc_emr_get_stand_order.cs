@@ -1,0 +1,82 @@
+namespace BraveTra.Engine.Ser_EMRGetStandOrder
+{
+    using System;
+    using System.ComponentModel;
+    using System.ServiceModel;
+    using System.Xml.Schema;
+    using System.Xml.Serialization;
+
+    [ServiceContract(Namespace="http://ws.server.example/proc_emr_get_stand_order", ConfigurationName="Ser_EMRGetStandOrder.proc_emr_get_stand_order")]
+    public interface proc_emr_get_stand_order
+    {
+        [XmlSerializerFormat(SupportFaults=true), OperationContract(Action="urn:proc_emr_get_stand_order", ReplyAction="*")]
+        proc_emr_get_stand_order_Response proc_emr_get_stand_order(proc_emr_get_stand_order_Request request);
+    }
+
+    [MessageContract(WrapperName="proc_emr_get_stand_order_Request", WrapperNamespace="http://ws.server.example/proc_emr_get_stand_order", IsWrapped=true)]
+    public class proc_emr_get_stand_order_Request
+    {
+        [MessageBodyMember(Namespace="http://ws.server.example/proc_emr_get_stand_order", Order=0)]
+        [XmlElement("request", Form=XmlSchemaForm.Unqualified)]
+        public proc_emr_get_stand_order_RequestRecord[] request;
+
+        public proc_emr_get_stand_order_Request() {
+        }
+
+        public proc_emr_get_stand_order_Request(proc_emr_get_stand_order_RequestRecord[] request) {
+            this.request = request;
+        }
+    }
+
+    [MessageContract(WrapperName="proc_emr_get_stand_order_Response", WrapperNamespace="http://ws.server.example/proc_emr_get_stand_order", IsWrapped=true)]
+    public class proc_emr_get_stand_order_Response
+    {
+        [MessageBodyMember(Namespace="http://ws.server.example/proc_emr_get_stand_order", Order=0)]
+        [XmlElement("response", Form=XmlSchemaForm.Unqualified)]
+        public proc_emr_get_stand_order_ResponseRecord[] response;
+
+        public proc_emr_get_stand_order_Response() {
+        }
+
+        public proc_emr_get_stand_order_Response(proc_emr_get_stand_order_ResponseRecord[] response) {
+            this.response = response;
+        }
+    }
+
+    [Serializable]
+    [XmlType(Namespace="http://ws.server.example/proc_emr_get_stand_order")]
+    public class proc_emr_get_stand_order_RequestRecord : object, INotifyPropertyChanged
+    {
+        private string fACT_SNOField;
+
+        [XmlElement(Form=XmlSchemaForm.Unqualified, Order=0)]
+        public string FACT_SNO {
+            get { return this.fACT_SNOField; }
+            set { this.fACT_SNOField = value; this.RaisePropertyChanged("FACT_SNO"); }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [Serializable]
+    [XmlType(Namespace="http://ws.server.example/proc_emr_get_stand_order")]
+    public class proc_emr_get_stand_order_ResponseRecord : object, INotifyPropertyChanged
+    {
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

@@ -1,0 +1,152 @@
+namespace BraveTra.Engine.Ser_LIS_OUT
+{
+    using System;
+    using System.ComponentModel;
+    using System.ServiceModel;
+    using System.Xml.Schema;
+    using System.Xml.Serialization;
+
+    [ServiceContract(Namespace="http://ws.server.example/PROC_OR_GETLABDETAIL_OUT", ConfigurationName="Ser_LIS_OUT.PROC_OR_GETLABDETAIL_OUT")]
+    public interface PROC_OR_GETLABDETAIL_OUT
+    {
+        [XmlSerializerFormat(SupportFaults=true), OperationContract(Action="urn:PROC_OR_GETLABDETAIL_OUT", ReplyAction="*")]
+        PROC_OR_GETLABDETAIL_OUT_Response PROC_OR_GETLABDETAIL_OUT(PROC_OR_GETLABDETAIL_OUT_Request request);
+    }
+
+    [MessageContract(WrapperName="PROC_OR_GETLABDETAIL_OUT_Request", WrapperNamespace="http://ws.server.example/PROC_OR_GETLABDETAIL_OUT", IsWrapped=true)]
+    public class PROC_OR_GETLABDETAIL_OUT_Request
+    {
+        [MessageBodyMember(Namespace="http://ws.server.example/PROC_OR_GETLABDETAIL_OUT", Order=0)]
+        [XmlElement("request", Form=XmlSchemaForm.Unqualified)]
+        public PROC_OR_GETLABDETAIL_OUT_RequestRecord[] request;
+
+        public PROC_OR_GETLABDETAIL_OUT_Request() {
+        }
+
+        public PROC_OR_GETLABDETAIL_OUT_Request(PROC_OR_GETLABDETAIL_OUT_RequestRecord[] request) {
+            this.request = request;
+        }
+    }
+
+    [MessageContract(WrapperName="PROC_OR_GETLABDETAIL_OUT_Response", WrapperNamespace="http://ws.server.example/PROC_OR_GETLABDETAIL_OUT", IsWrapped=true)]
+    public class PROC_OR_GETLABDETAIL_OUT_Response
+    {
+        [MessageBodyMember(Namespace="http://ws.server.example/PROC_OR_GETLABDETAIL_OUT", Order=0)]
+        [XmlElement("response", Form=XmlSchemaForm.Unqualified)]
+        public PROC_OR_GETLABDETAIL_OUT_ResponseRecord[] response;
+
+        public PROC_OR_GETLABDETAIL_OUT_Response() {
+        }
+
+        public PROC_OR_GETLABDETAIL_OUT_Response(PROC_OR_GETLABDETAIL_OUT_ResponseRecord[] response) {
+            this.response = response;
+        }
+    }
+
+    [Serializable]
+    [XmlType(Namespace="http://ws.server.example/PROC_OR_GETLABDETAIL_OUT")]
+    public class PROC_OR_GETLABDETAIL_OUT_RequestRecord : object, INotifyPropertyChanged
+    {
+        private string fACT_SNOField;
+        private string tYPEField;
+
+        [XmlElement(Form=XmlSchemaForm.Unqualified, Order=0)]
+        public string FACT_SNO {
+            get { return this.fACT_SNOField; }
+            set { this.fACT_SNOField = value; this.RaisePropertyChanged("FACT_SNO"); }
+        }
+
+        [XmlElement(Form=XmlSchemaForm.Unqualified, Order=1)]
+        public string TYPE {
+            get { return this.tYPEField; }
+            set { this.tYPEField = value; this.RaisePropertyChanged("TYPE"); }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [Serializable]
+    [XmlType(Namespace="http://ws.server.example/PROC_OR_GETLABDETAIL_OUT")]
+    public class PROC_OR_GETLABDETAIL_OUT_ResponseRecord : object, INotifyPropertyChanged
+    {
+        private string fLAB_ITEM_EN_NAMEField;
+        private string fLAB_ITEM_CODEField;
+        private string fRESULT_REFERENCEField;
+        private string fRESULT_VALUEField;
+        private string iSEXCEPTIONField;
+        private string fRESULT_UNITField;
+        private string fSNO_HOSPITALField;
+        private string fLAB_NAMEField;
+        private string fREPORTTIMEField;
+
+        [XmlElement(Form=XmlSchemaForm.Unqualified, Order=0)]
+        public string FLAB_ITEM_EN_NAME {
+            get { return this.fLAB_ITEM_EN_NAMEField; }
+            set { this.fLAB_ITEM_EN_NAMEField = value; this.RaisePropertyChanged("FLAB_ITEM_EN_NAME"); }
+        }
+
+        [XmlElement(Form=XmlSchemaForm.Unqualified, Order=1)]
+        public string FLAB_ITEM_CODE {
+            get { return this.fLAB_ITEM_CODEField; }
+            set { this.fLAB_ITEM_CODEField = value; this.RaisePropertyChanged("FLAB_ITEM_CODE"); }
+        }
+
+        [XmlElement(Form=XmlSchemaForm.Unqualified, Order=2)]
+        public string FRESULT_REFERENCE {
+            get { return this.fRESULT_REFERENCEField; }
+            set { this.fRESULT_REFERENCEField = value; this.RaisePropertyChanged("FRESULT_REFERENCE"); }
+        }
+
+        [XmlElement(Form=XmlSchemaForm.Unqualified, Order=3)]
+        public string FRESULT_VALUE {
+            get { return this.fRESULT_VALUEField; }
+            set { this.fRESULT_VALUEField = value; this.RaisePropertyChanged("FRESULT_VALUE"); }
+        }
+
+        [XmlElement(Form=XmlSchemaForm.Unqualified, Order=4)]
+        public string ISEXCEPTION {
+            get { return this.iSEXCEPTIONField; }
+            set { this.iSEXCEPTIONField = value; this.RaisePropertyChanged("ISEXCEPTION"); }
+        }
+
+        [XmlElement(Form=XmlSchemaForm.Unqualified, Order=5)]
+        public string FRESULT_UNIT {
+            get { return this.fRESULT_UNITField; }
+            set { this.fRESULT_UNITField = value; this.RaisePropertyChanged("FRESULT_UNIT"); }
+        }
+
+        [XmlElement(Form=XmlSchemaForm.Unqualified, Order=6)]
+        public string FSNO_HOSPITAL {
+            get { return this.fSNO_HOSPITALField; }
+            set { this.fSNO_HOSPITALField = value; this.RaisePropertyChanged("FSNO_HOSPITAL"); }
+        }
+
+        [XmlElement(Form=XmlSchemaForm.Unqualified, Order=7)]
+        public string FLAB_NAME {
+            get { return this.fLAB_NAMEField; }
+            set { this.fLAB_NAMEField = value; this.RaisePropertyChanged("FLAB_NAME"); }
+        }
+
+        [XmlElement(Form=XmlSchemaForm.Unqualified, Order=8)]
+        public string FREPORTTIME {
+            get { return this.fREPORTTIMEField; }
+            set { this.fREPORTTIMEField = value; this.RaisePropertyChanged("FREPORTTIME"); }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

@@ -1,0 +1,96 @@
+namespace BraveTra.Engine.Ser_Labmicro_Out
+{
+    using System;
+    using System.ComponentModel;
+    using System.ServiceModel;
+    using System.Xml.Schema;
+    using System.Xml.Serialization;
+
+    [ServiceContract(Namespace="http://ws.server.example/proc_or_get_labmicro_out", ConfigurationName="Ser_Labmicro_Out.proc_or_get_labmicro_out")]
+    public interface proc_or_get_labmicro_out
+    {
+        [XmlSerializerFormat(SupportFaults=true), OperationContract(Action="urn:proc_or_get_labmicro_out", ReplyAction="*")]
+        proc_or_get_labmicro_out_Response proc_or_get_labmicro_out(proc_or_get_labmicro_out_Request request);
+    }
+
+    [MessageContract(WrapperName="proc_or_get_labmicro_out_Request", WrapperNamespace="http://ws.server.example/proc_or_get_labmicro_out", IsWrapped=true)]
+    public class proc_or_get_labmicro_out_Request
+    {
+        [MessageBodyMember(Namespace="http://ws.server.example/proc_or_get_labmicro_out", Order=0)]
+        [XmlElement("request", Form=XmlSchemaForm.Unqualified)]
+        public proc_or_get_labmicro_out_RequestRecord[] request;
+
+        public proc_or_get_labmicro_out_Request() {
+        }
+
+        public proc_or_get_labmicro_out_Request(proc_or_get_labmicro_out_RequestRecord[] request) {
+            this.request = request;
+        }
+    }
+
+    [MessageContract(WrapperName="proc_or_get_labmicro_out_Response", WrapperNamespace="http://ws.server.example/proc_or_get_labmicro_out", IsWrapped=true)]
+    public class proc_or_get_labmicro_out_Response
+    {
+        [MessageBodyMember(Namespace="http://ws.server.example/proc_or_get_labmicro_out", Order=0)]
+        [XmlElement("response", Form=XmlSchemaForm.Unqualified)]
+        public proc_or_get_labmicro_out_ResponseRecord[] response;
+
+        public proc_or_get_labmicro_out_Response() {
+        }
+
+        public proc_or_get_labmicro_out_Response(proc_or_get_labmicro_out_ResponseRecord[] response) {
+            this.response = response;
+        }
+    }
+
+    [Serializable]
+    [XmlType(Namespace="http://ws.server.example/proc_or_get_labmicro_out")]
+    public class proc_or_get_labmicro_out_RequestRecord : object, INotifyPropertyChanged
+    {
+        private string fACT_SNOField;
+        private string tYPEField;
+
+        [XmlElement(Form=XmlSchemaForm.Unqualified, Order=0)]
+        public string FACT_SNO {
+            get { return this.fACT_SNOField; }
+            set { this.fACT_SNOField = value; this.RaisePropertyChanged("FACT_SNO"); }
+        }
+
+        [XmlElement(Form=XmlSchemaForm.Unqualified, Order=1)]
+        public string TYPE {
+            get { return this.tYPEField; }
+            set { this.tYPEField = value; this.RaisePropertyChanged("TYPE"); }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [Serializable]
+    [XmlType(Namespace="http://ws.server.example/proc_or_get_labmicro_out")]
+    public class proc_or_get_labmicro_out_ResponseRecord : object, INotifyPropertyChanged
+    {
+        private string fLABIDField;
+
+        [XmlElement(Form=XmlSchemaForm.Unqualified, Order=0)]
+        public string FLABID {
+            get { return this.fLABIDField; }
+            set { this.fLABIDField = value; this.RaisePropertyChanged("FLABID"); }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}
