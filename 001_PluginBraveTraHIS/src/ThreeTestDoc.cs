@@ -102,7 +102,7 @@ namespace Plugin.BraveTra.HIS
         private string LoadData(bool isReflush = false, RoutedEventArgs clickEvent = null)
         {
             string json = AppCache.GetCache(_key) as string;
-            BraveTra.Engine.WebService.ThreeSingle ThreeSingleClass = new BraveTra.Engine.WebService.ThreeSingle();
+            global::BraveTra.Engine.WebService.ThreeSingle ThreeSingleClass = new global::BraveTra.Engine.WebService.ThreeSingle();
             OutWebservice outWsThis = new OutWebservice();
             // A forced refresh only runs when not in online style and the network is connected.
             // Otherwise it falls through to the normal cached load below.
@@ -224,9 +224,9 @@ namespace Plugin.BraveTra.HIS
                 }
                 else
                 {                   
-                    // Empty xpathURL with isSaveOffLineData false fetches online without writing
+                    // Empty savePath with isSaveToXml false fetches online without writing
                     // offline files.
-                    json = ThreeSingleClass.GetThreeSingleByJson(PatientRuntimeInfo.PEntity.HospitalNumber, xpathURL: "", isSaveOffLineData: false);
+                    json = ThreeSingleClass.GetThreeSingleByJson(PatientRuntimeInfo.PEntity.HospitalNumber, savePath: "", isSaveToXml: false);
                     if (json.Equals("[]"))
                     {
                         try
@@ -242,7 +242,7 @@ namespace Plugin.BraveTra.HIS
                     else
                         json = json  + ";/**获取三测单数据（体温、脉搏、心律）*/";
                     // The second query runs only after the first one returned data.
-                    json = json + "var buttonData=" + ThreeSingleClass.GetThreeSingleButtonByJson(PatientRuntimeInfo.PEntity.HospitalNumber, xpathURL: "", isSaveOffLineData: false) + ";/*获取三测单数据（血压、输入量、排便、尿量、排出物中其他，体重、皮试、其他）*/";
+                    json = json + "var buttonData=" + ThreeSingleClass.GetThreeSingleButtonByJson(PatientRuntimeInfo.PEntity.HospitalNumber, savePath: "", isSaveToXml: false) + ";/*获取三测单数据（血压、输入量、排便、尿量、排出物中其他，体重、皮试、其他）*/";
                 }
                 AppCache.SetCache(_key, json);
             }

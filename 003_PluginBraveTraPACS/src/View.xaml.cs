@@ -23,6 +23,9 @@ using System.Runtime.InteropServices;
 using System.Windows.Threading;
 using Newtonsoft.Json;
 using MahApps.Metro.Controls;
+using Ser_GetExam = global::BraveTra.Engine.Ser_GetExam;
+using Ser_GetExamImage = global::BraveTra.Engine.Ser_GetExamImage;
+using Ser_GetStudyID_440106001 = global::BraveTra.Engine.Ser_GetStudyID_440106001;
 
 
 namespace Plugin.BraveTra.PACS

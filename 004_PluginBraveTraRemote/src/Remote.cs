@@ -7,7 +7,7 @@ using Awesomium.Core;
 using log4net;
 
 using BraveTra.Engine;
-using BraveTra.Engine.Setting;
+using static BraveTra.Engine.Setting;
 using ESBasic;
 
 

@@ -22,7 +22,7 @@ using System.Threading;
 
 using BraveTra.Engine.P2P;
 
-using BraveTra.Engine.Setting;
+using static BraveTra.Engine.Setting;
 
 namespace Plugin.BraveTra.Remote
 {
@@ -499,9 +499,9 @@ namespace Plugin.BraveTra.Remote
                 return string.Empty;
             }
 
-            string path = reShow + "\\lecture.txt";
+            string path = reShow + "\\Lecture.txt";
 
-            // A missing lecture.txt also gives an empty string.
+            // A missing Lecture.txt also gives an empty string.
             if (!File.Exists(path))
             {
                 return string.Empty;

@@ -66,7 +66,7 @@ namespace Plugin.BraveTra.SingleDisease
         }
 
         /// <summary>
-        /// Lecture mode applies only when lecture.txt is in the disease folder. A missing folder is
+        /// Lecture mode applies only when Lecture.txt is in the disease folder. A missing folder is
         /// created and counts as no lecture.
         /// </summary>
         public bool Existlecture()
@@ -89,7 +89,7 @@ namespace Plugin.BraveTra.SingleDisease
             }
             else
             {
-                string flodorPath = path + "\\lecture.txt";
+                string flodorPath = path + "\\Lecture.txt";
                 if (!File.Exists(flodorPath))
                 {
                     return false;

@@ -24,7 +24,7 @@ namespace Plugin.BraveTra.SingleDisease.DataShow
         //id
         private string _strFID = string.Empty;
 
-        private string _importPath = AppDomain.CurrentDomain.BaseDirectory + "DeseaseData";
+        private string _importPath = AppDomain.CurrentDomain.BaseDirectory + "DiseaseData";
 
 
         /// <summary>
@@ -199,8 +199,8 @@ namespace Plugin.BraveTra.SingleDisease.DataShow
                     // of a directory error.
                     Directory.CreateDirectory(path);
                 }
-                // Layout expected: <base>\DeseaseData\<FID>\DeseaseModel.xml.
-                string dpath = path + "\\" + _strFID + "\\DeseaseModel.xml";
+                // Layout expected: <base>\DiseaseData\<FID>\DiseaseModel.xml.
+                string dpath = path + "\\" + _strFID + "\\DiseaseModel.xml";
                 if (!File.Exists(dpath))
                 {
                     UIUtils.AlertMsg(dpath + "缺乏必要的数据!");

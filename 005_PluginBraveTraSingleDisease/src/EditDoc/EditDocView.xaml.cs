@@ -11,7 +11,7 @@ using System.Windows.Forms;
 using log4net;
 using Newtonsoft.Json;
 using BraveTra.Engine;
-using BraveTra.Engine.Setting;
+using static BraveTra.Engine.Setting;
 using Awesomium.Core;
 using Awesomium.Windows.Controls;
 using Plugin.BraveTra.SingleDisease.DataShow;
