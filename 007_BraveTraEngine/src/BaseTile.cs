@@ -134,7 +134,7 @@ namespace BraveTra.Engine
         /// <summary>
         /// 过渡界面
         /// </summary>
-        public abstract string GetTransitionContent();
+        public virtual string GetTransitionContent() { return string.Empty; }
 
 
         /// <summary>

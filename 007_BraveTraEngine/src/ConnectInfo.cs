@@ -1,5 +1,4 @@
 using log4net;
-using BraveTra.Engine.Common.IO;
 using System;
 using System.Collections.Generic;
 using System.IO;

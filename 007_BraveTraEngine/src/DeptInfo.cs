@@ -1,6 +1,6 @@
 using Newtonsoft.Json;
 using BraveTra.Engine.Models;
-using BraveTra.Engine.Setting;
+using static BraveTra.Engine.Setting;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Windows;
-using BraveTra.Engine.Setting;
+using static BraveTra.Engine.Setting;
 
 namespace BraveTra.Engine
 {

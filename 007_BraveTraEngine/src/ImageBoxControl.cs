@@ -1,7 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using BraveTra.Engine.Model;
-using OutPrint = BraveTra.Engine;
 using System.Windows.Interop;
 using System.Windows;
 
@@ -57,7 +55,7 @@ namespace BraveTra.Engine
                                               int QMModel,
                                               int nLevel,
                                               string psUid,
-                                              StartMoveCallBack smCallBack, bool bDebug);
+                                              StartMoveCallBack smCallBack, bool bDebug = false);
 
 
         /// <summary>

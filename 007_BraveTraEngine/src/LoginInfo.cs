@@ -1,5 +1,3 @@
-using BraveTra.Engine.Interfaces;
-using BraveTra.Framework.Cryptography;
 using System;
 using System.Xml.Serialization;
 

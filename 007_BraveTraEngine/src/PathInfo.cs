@@ -1,5 +1,4 @@
 namespace BraveTra.Engine {
-using BraveTra.Engine.Entity;
 using System;
 using System.Configuration;
 using System.Windows;

@@ -1,7 +1,5 @@
 using System.Windows;
 using System.ServiceModel;
-using BraveTra.Framework.Structs;
-using BraveTra.Framework.Base;
 
 namespace BraveTra.Engine {
     /// <summary> 

@@ -1,5 +1,3 @@
-using BraveTra.Engine.Entity.Patient;
-using BraveTra.Engine.Entity.Patient.His;
 
 namespace BraveTra.Engine
 {

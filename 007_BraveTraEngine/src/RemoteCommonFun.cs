@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using log4net;
-using BraveTra.Engine.Setting;
+using static BraveTra.Engine.Setting;
 using BraveTra.Engine.Models;
 using Newtonsoft.Json;
 using System.IO;

@@ -1,7 +1,6 @@
 using System;
 using BraveTra.Engine.Settings;
 using System.Configuration;
-using BraveTra.Engine.Util.Encryption;
 
 namespace BraveTra.Engine
 {

@@ -54,6 +54,12 @@ namespace BraveTra.Engine
             }
         }
 
+        /// <summary>系统信息提示框（point.Y 为顶端位置；提示框没有图标，icon 不显示）</summary>
+        public static void AlertMsg(string msg, int time, Point point, string textColor, Setting_TooltipIconType icon, bool isAlert)
+        {
+            AlertMsg(msg, time, (int)point.Y, textColor, 0, isAlert);
+        }
+
         public static void ShowLoading(int durationTime, int hei = 0, int width = 0)
         {
             System.Windows.Threading.Dispatcher.CurrentDispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Normal, new Action(() =>
@@ -129,5 +135,11 @@ namespace BraveTra.Engine
                 loading.Close();
             }
         }
+    }
+
+    /// <summary>提示框图标类型</summary>
+    public enum Setting_TooltipIconType
+    {
+        Error
     }
 }
