@@ -389,10 +389,10 @@ namespace SydaRa.UI
                             item.ContentTabItem = itemE;
                         }));
 
-                    // Tiles that ask for it get a goto-page entry under their TileName. The
-                    // delegate does nothing.
+                    // Tiles that ask for it get a goto-page entry under their TileName; it opens
+                    // the tile as a main-menu click does.
                     if (item.IsGotoPage)
-                        BridgeConnect.AddGotoPage(item.TileName, delegate { });
+                        BridgeConnect.AddGotoPage(item.TileName, delegate { var eGoto = new RoutedEventArgs(); item.TileClick(null, eGoto); GlobalVaraManager.AddBackModel(item.TileName, eGoto); btn_ChcekBack.Visibility = Visibility.Visible; });
 
                 }
             }
@@ -2213,7 +2213,10 @@ namespace SydaRa.UI
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void Btn_Refresh_Click(object sender, RoutedEventArgs args)
-        {            
+        {
+            // The page on top of the back stack is the current one; its tile's refresh runs.
+            BackModel current = GlobalVaraManager._BackMethodList.Count > 0 ? GlobalVaraManager._BackMethodList[GlobalVaraManager._BackMethodList.Count - 1] : null;
+            if (current != null && current.BeforeReflush != null) current.BeforeReflush(sender, args);
         }
         /// <summary>
         /// 返回按钮
