@@ -28,14 +28,14 @@ namespace BraveTra.Engine
         {
             if (list != null)
             {
-                // Entries are removed while walking forward, so the element after a removed one
-                // shifts into slot i and is skipped on this pass.
+                // Entries are removed while walking forward; the index steps back after a removal,
+                // so the element that shifts into slot i is checked too.
                 for (int i = 0; i < list.Count; i++)
                 {
                     //不进入病历多条件页面情况下，存在PatientConfirm证明是从查询界面进入的患者详细信息页面页面，如进入，则先不删，因后续要带病人数据，如果不是从查询界面进入的病人详细界面，保留PatientConfirm无用处
                     if ((list[i].Name.Equals("PatientConfirm") && list.Count > i + 1 && list[i + 1].Name.Equals("MorePatient")) || (list[i].Name.Equals("localData") && list.Count > i + 1 && list[i + 1].Name.Equals("MorePatient"))) { i++; } //判断已经选择了多条件选项  MorePatient 多条件选择页面
                     else if (!(list[i].Name.Equals("PatientSearchBack") || list[i].Name.Equals("DeptAuth")))
-                        list.Remove(list[i]);
+                        list.RemoveAt(i--);
                 }
                 // Keeps the first entry per Name. Distinct hashes through BackModel.ToString, so
                 // entries with the same Name but different ToString text may not be merged.

@@ -214,10 +214,10 @@
           line = reader.ReadLine();
         }
         // 删除最后一个换行符      
-        fileListBuilder.Remove(fileListBuilder.ToString().LastIndexOf('\n'), 1);
+        if (fileListBuilder.Length > 0) fileListBuilder.Remove(fileListBuilder.ToString().LastIndexOf('\n'), 1);
         reader.Close();
         response.Close();
-        return fileListBuilder.ToString().Split('\n');
+        return fileListBuilder.ToString().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
       }
       catch (Exception ex)
       {

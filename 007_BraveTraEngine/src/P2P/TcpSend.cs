@@ -22,7 +22,7 @@ namespace BraveTra.Engine.P2P
     /// 消息主体
     /// 统一格式：{'Version':'001','Time':'2014-07-01 10:00:00','UserID':'00033633','Type':'测试消息','Msg':'下午到会议室进行培训'}
     /// </summary>
-    private static string _MessageBody = "{'Version':'001','Time':'" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','UserID':'" + SessionUser.FID + "'";
+    private static string _MessageBody { get { return "{'Version':'001','Time':'" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','UserID':'" + SessionUser.FID + "'"; } }
 
     /// <summary>
     /// 实例化发送消息类之后发送消息

@@ -1,0 +1,58 @@
+using System.IO;
+using BraveTra.Engine;
+using Xunit;
+
+namespace BraveTra.Tests.Engine
+{
+    [Collection("Engine settings")]
+    public class SettingTests
+    {
+        [Fact]
+        public void ReadsTheRuntimeConfigXmlFiles()
+        {
+            RuntimeConfig.UsePeerSettings(9000, "http://127.0.0.1:8080");
+            Setting._StoreSettingModelPath = RuntimeConfig.Write("StoreSettingModel.xml",
+                "<StoreSettingModel><ftpAddress>127.0.0.1:2121</ftpAddress><ifDownloadImageData>1</ifDownloadImageData></StoreSettingModel>");
+            Setting.RefreshSetting();
+
+            Assert.Equal("D01", Setting.RemoteSetting.UserID);
+            Assert.Equal("http://127.0.0.1:8080", Setting.RemoteSetting.ServerAddress);
+            Assert.Equal("9000", Setting.RemoteSetting.ServerPort);
+            Assert.Equal("127.0.0.1:2121", Setting.StoreSetting.ftpAddress);
+            Assert.Equal("2000", Setting.checkNetTime);
+        }
+
+        [Fact]
+        public void TheShippedFilesReadAndPointAt127()
+        {
+            string dir = Path.Combine(Path.GetDirectoryName(typeof(SettingTests).Assembly.Location), "RuntimeConfig");
+            Setting._AppSettingRemotePath = Path.Combine(dir, "RemoteSetting.xml");
+            Setting._CommonSettingModelPath = Path.Combine(dir, "CommonSettingModel.xml");
+            Setting._StoreSettingModelPath = Path.Combine(dir, "StoreSettingModel.xml");
+            Setting._NetWorkSettingModelPath = Path.Combine(dir, "NetWorkSettingModel.xml");
+            Setting._PacsSettingModelPath = Path.Combine(dir, "PacsSettingModel.xml");
+            Setting.RefreshSetting();
+
+            Assert.StartsWith("http://127.0.0.1:", Setting.RemoteSetting.ServerAddress);
+            Assert.Equal("0", Setting.CommonSetting.MainMenuModel);
+            Assert.StartsWith("127.0.0.1", Setting.StoreSetting.ftpAddress);
+            Assert.StartsWith("http://127.0.0.1:", Setting.NetWorkSetting.HIMAPadrress);
+            Assert.Equal("127.0.0.1", Setting.PACSSetting.QRAddress);
+        }
+
+        [Fact]
+        public void MissingFilesGiveTheRemoteDefaultAndNullForTheRest()
+        {
+            string none = Path.Combine(RuntimeConfig.Dir, "absent");
+            Setting._AppSettingRemotePath = none + "/RemoteSetting.xml";
+            Setting._CommonSettingModelPath = none + "/CommonSettingModel.xml";
+            Setting._PacsSettingModelPath = none + "/PacsSettingModel.xml";
+            Setting.RefreshSetting();
+
+            Assert.NotNull(Setting.RemoteSetting);
+            Assert.Null(Setting.RemoteSetting.ServerPort);
+            Assert.Null(Setting.CommonSetting);
+            Assert.Null(Setting.PACSSetting);
+        }
+    }
+}
