@@ -1,5 +1,6 @@
 namespace HikPlayer
 {
+    using Common;
     using Enumrators;
 	using Helpers;
 	using Entities;

@@ -1,3 +1,4 @@
+using HikPlayer.Common;
 using HikPlayer.Delegates;
 using HikPlayer.Entities;
 using HikPlayer.Helpers;

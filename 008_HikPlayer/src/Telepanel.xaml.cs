@@ -1,5 +1,6 @@
 using Awesomium.Core;
 using Awesomium.Windows.Controls;
+using HikPlayer.Common;
 using HikPlayer.Delegates;
 using HikPlayer.Entities;
 using HikPlayer.Enumrators;
