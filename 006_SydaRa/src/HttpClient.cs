@@ -3,11 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Net;
-using BraveTra.Engine.Setting;
+using static BraveTra.Engine.Setting;
 using BraveTra.Engine;
 using System.IO;
 using System.Windows.Media.Imaging;
-using BraveTra.Engine.Logger;
 using System.Text.RegularExpressions;
 using System.Security.Cryptography;
 

@@ -1,15 +1,10 @@
 using Awesomium.Windows.Controls;
-using Model;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json.Serialization;
-using ReturnJson;
-using SydaRa.Constants;
-using SydaRa.Module.Pacs;
-using BraveTra.Engine.Setting;
+using SydaRa.ReturnJson;
 using System;
 using System.Linq;
-using SydaRa.Module.Remote;
 
 
 namespace SydaRa {

@@ -2,7 +2,6 @@ using MahApps.Metro.Controls;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using BraveTra.Engine;
-using BraveTra.Engine.Pacs;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace ReturnJson {
+namespace SydaRa.ReturnJson {
     /// <summary>
     /// 用于保存医生信息
     /// </summary>

@@ -5,7 +5,7 @@ using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
-using ReturnJson;
+using SydaRa.ReturnJson;
 using BraveTra.Engine;
 using System.IO;
 using Awesomium.Windows.Controls;

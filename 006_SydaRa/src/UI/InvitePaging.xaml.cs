@@ -1,4 +1,4 @@
-using ReturnJson;
+using SydaRa.ReturnJson;
 using System;
 using System.Collections;
 using System.Collections.Generic;

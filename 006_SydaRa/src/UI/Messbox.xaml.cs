@@ -4,7 +4,6 @@ using MahApps.Metro.Controls;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
 using System.Windows.Interop;
-using SydaRa.Properties;
 using BraveTra.Engine;
 
 namespace SydaRa.UI

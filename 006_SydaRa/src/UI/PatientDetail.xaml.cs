@@ -5,15 +5,11 @@ using System.Windows.Data;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using System.Drawing;
-using SydaRa.UI.ChargingRule;
-using SydaRa.Properties;
 using BraveTra.Engine;
 using WinForms = System.Windows.Forms;
 using System.IO;
 using Microsoft.Win32;
 using SydaRa.UI;
-using SydaRa.UI.patienList;
-using SydaRa.RemoteService;
 
 namespace SydaRa.UI
 {

@@ -6,10 +6,6 @@ using System.Text;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using Messagebox;
-using Globals;
-using Loginbox;
-using Httpbox;
 using System.IO;
 using System.Windows.Input;
 using System.Threading;
@@ -29,16 +25,13 @@ using MahApps.Metro.Controls;
 using System.Windows.Forms;
 using SydaRa.ReturnJson;
 using Awesomium.Windows.Controls;
-using SydaRa.UI.Set.Account;
 using log4net;
 using Plugin.BraveTra.SingleDisease.EditDoc;
 using Plugin.BraveTra.PACS;
 using Plugin.BraveTra.Remote;
-using SydaRa.UI.Set.WorkM;
-using SydaRa.UI.Management;
 using SydaRa.UI.Set;
 using BraveTra.Engine.Models;
-using BraveTra.Engine.Setting;
+using static BraveTra.Engine.Setting;
 using SydaRa.ReturnJson;
 namespace SydaRa.UI
 {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Windows.Forms.Integration;
 using System.Windows.Controls;
 using System.Windows;
-using BraveTra.Common.JSON;
 using Newtonsoft.Json;
 using SydaRa.UI.Set;
 using System.Windows.Input;
