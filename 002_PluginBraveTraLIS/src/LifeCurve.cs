@@ -214,7 +214,7 @@ namespace Plugin.BraveTra.LIS
 
         public override log4net.ILog SetLogClass()
         {
-            return log4net.LogManager.GetLogger(typeof(Laboratory));
+            return log4net.LogManager.GetLogger(typeof(LifeCurve));
         }
 
         /// <summary>

@@ -6,6 +6,7 @@ using Xunit;
 
 namespace BraveTra.Tests.Plugins
 {
+    [Collection("Plugin data")]
     public class GetAllDatasTests
     {
         private static readonly string Script = AppDomain.CurrentDomain.BaseDirectory + "htmlSrc/main/singerDesease/EditDoc/Scripts/alldata.js";
@@ -19,7 +20,7 @@ namespace BraveTra.Tests.Plugins
         public void WritesTheCachedPatientDataForTheEditor()
         {
             PatientRuntimeInfo.PEntity = new PatientEntity { HospitalNumber = "H7", Name = "张三" };
-            AppCache.Clear();
+            AppCache.RemoveCache("View_StudyData");
             AppCache.SetCache("H7_Laboratory", "[{Group:\"血常规\",Data:[]}]");
             Assert.Equal(0, new GetAllDatas().writeData());
             string js = File.ReadAllText(Script);
@@ -32,7 +33,6 @@ namespace BraveTra.Tests.Plugins
         public void RefusesWhileATileIsStillLoading()
         {
             PatientRuntimeInfo.PEntity = new PatientEntity { HospitalNumber = "H8" };
-            AppCache.Clear();
             AppCache.SetCache("H8_Study", "-1");
             File.Delete(Script);
             Assert.Equal(-1, new GetAllDatas().writeData());
