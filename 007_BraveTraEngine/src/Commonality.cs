@@ -284,13 +284,15 @@ namespace BraveTra.Engine
             }
             #endregion
 
-            if (_wsDic.ContainsKey(serviceName))
+            // One service name may be called with two contract types, so the type is part of the key.
+            String cacheKey = serviceName + "|" + typeof(T).FullName;
+            if (_wsDic.ContainsKey(cacheKey))
             {
-                T t = (T)_wsDic[serviceName];
+                T t = (T)_wsDic[cacheKey];
                 // A null cached entry is dropped and rebuilt; the recursive call pings again.
                 if (t == null)
                 {
-                    _wsDic.Remove(serviceName);
+                    _wsDic.Remove(cacheKey);
                     t = this.CreateWebService<T>(serviceName, timeOut);
                 }
                 return t;
@@ -306,9 +308,9 @@ namespace BraveTra.Engine
                 }
 
 
-                if (_wsDic.ContainsKey(serviceName))
-                    _wsDic.Remove(serviceName);
-                _wsDic.Add(serviceName, t);
+                if (_wsDic.ContainsKey(cacheKey))
+                    _wsDic.Remove(cacheKey);
+                _wsDic.Add(cacheKey, t);
                 return t;
             }
         }
