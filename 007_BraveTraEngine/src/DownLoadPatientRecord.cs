@@ -148,7 +148,7 @@ namespace BraveTra.Engine
                 return;
             }
 
-            _isVedioOver = false;
+            _isVedioOver = true;//本下载无视频数据
             _isPacsOver = false;
             _isEMROver = false;
 
@@ -668,7 +668,7 @@ namespace BraveTra.Engine
                             result[0].NAME = name;
                         }
                         //电话脱敏  
-                        if (!string.IsNullOrEmpty(result[0].MATE_NUM))
+                        if (!string.IsNullOrEmpty(result[0].MATE_NUM) && result[0].MATE_NUM.Length > 3)
                         {
                             // The first 3 characters are kept, followed by 8 stars. Example:
                             // "13812345678" becomes "138********".
@@ -713,7 +713,7 @@ namespace BraveTra.Engine
                             result[0].NAME = name;
                         }
                         //电话脱敏  
-                        if (!string.IsNullOrEmpty(result[0].MATE_NUM))
+                        if (!string.IsNullOrEmpty(result[0].MATE_NUM) && result[0].MATE_NUM.Length > 3)
                         {
                             result[0].MATE_NUM = result[0].MATE_NUM.Substring(0, 3);
                             result[0].MATE_NUM += "********";
@@ -743,12 +743,12 @@ namespace BraveTra.Engine
             if (_globalEntity.State == "1" || _globalEntity.State == "2")
             {//STATE： 门诊
                 OutWebservice ws = new OutWebservice();
-                ws.GetAdvice_Out(_globalEntity.HospitalNumber, downLoadPath + "/Advice.xml");
+                ws.GetAdvice_Out(_globalEntity.HospitalNumber, downLoadPath + "/Advice.xml", true);
             }
             else
             {
                 EHR ehr = new EHR();
-                var result = ehr.GetOrdersDown(_globalEntity.HospitalNumber, downLoadPath + "/Advice.xml");
+                var result = ehr.GetOrdersDown(_globalEntity.HospitalNumber, downLoadPath + "/Advice.xml", true);
                 // The H1 statistic counts order rows. It is recorded only for non-outpatient
                 // patients and only in server mode.
                 if (result != null && result.Count > 0 && _isInServer)
@@ -848,7 +848,7 @@ namespace BraveTra.Engine
                 }
 
                 //普通LIS数据
-                ws.GetLabmicro_Out(_globalEntity.HospitalNumber, downLoadPath + "/labmicro.xml");
+                ws.GetLabmicro_Out(_globalEntity.HospitalNumber, downLoadPath + "/labmicro.xml", true);
             }
             else
             {//非门诊

@@ -781,7 +781,7 @@ namespace BraveTra.Engine
             catch (Exception ex)
             {
                 // Logged and swallowed; the method then returns null.
-                _log.Error("Ser_EMRGetInRecord24Death.proc_emr_get_in_record_24接口错误：" + ex.Message + "\r\n" + ex.StackTrace);
+                _log.Error("Ser_EMRGetInRecord24Death.proc_emr_get_in_record_24_death接口错误：" + ex.Message + "\r\n" + ex.StackTrace);
             }
             return null;
         }

@@ -60,7 +60,7 @@ namespace BraveTra.Engine
             {
                 // Every exception is swallowed here after logging, and the method falls through to
                 // the null return below.
-                _log.Error("Ser_GetCourse.proc_emr_getcourse接口错误：" + ex.Message + "\r\n" + ex.StackTrace);
+                _log.Error("Ser_GetExamImage.PROC_OR_GETEXAMIMAGE接口错误：" + ex.Message + "\r\n" + ex.StackTrace);
             }
 
             return null;

@@ -63,10 +63,9 @@ namespace BraveTra.Engine
                 {
                     PatientEntity patientEntity = new XmlSerialize().DeserializeToModel<PatientEntity>(item + "\\PatientEntity.xml", true);
                     // A missing Lastime means the patient is still in hospital, so the stay is
-                    // counted up to now. The "hh" format is 12-hour, so an afternoon time reads as
-                    // morning and can shorten the count by a day.
+                    // counted up to now.
                     if (patientEntity != null && string.IsNullOrEmpty(patientEntity.Lastime))
-                        patientEntity.Lastime = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                        patientEntity.Lastime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 
                     // Stay length uses whole days only; for example, Date 2020-01-01 08:00 and
                     // Lastime 2020-01-03 07:00 give "1天".

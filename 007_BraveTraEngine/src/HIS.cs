@@ -15,11 +15,7 @@ namespace BraveTra.Engine
     /// </summary>
     public class HIS:Commonality
     {
-        /// <summary>
-        /// The logger is registered under typeof(LIB), not HIS, so entries from this class appear
-        /// under that logger name.
-        /// </summary>
-        private ILog _log = LogManager.GetLogger(typeof(LIB));
+        private ILog _log = LogManager.GetLogger(typeof(HIS));
 
 
         public List<PROC_OR_LB_GETOPFILELIST_ResponseRecord> GetHisFileList(string FOPID,string FTYPE, string savePath = "", bool isSaveToXml = false)
@@ -227,7 +223,7 @@ namespace BraveTra.Engine
             {
                 // Only ex.Message is logged, without the stack trace that the other handlers
                 // include.
-                _log.Error("调用获取所有手术室Ser_NewGetHISOPList.PROC_OR_GETHISOPLIST webService时发生错误：" + ex.Message);
+                _log.Error("调用Ser_GetHisPatientList.PROC_OR_GETPATIENTLIST webService时发生错误：" + ex.Message);
                 return null;
             }
         }

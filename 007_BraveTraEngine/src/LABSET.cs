@@ -9,11 +9,7 @@ namespace BraveTra.Engine
     /// </summary>
     public class LABSET : Commonality
     {
-        /// <summary>
-        /// The logger is registered under PAT's type, so entries from this class appear under that
-        /// logger's name.
-        /// </summary>
-        log4net.ILog _log = log4net.LogManager.GetLogger(typeof(PAT));
+        log4net.ILog _log = log4net.LogManager.GetLogger(typeof(LABSET));
         #region 获获取检验明细
 
 

@@ -42,9 +42,7 @@ namespace BraveTra.Engine
             }
             catch (Exception ex)
             {
-                // The logged name differs from the service actually called, so search the log for
-                // this text and not for PROC_OR_GETOPHIS.
-                _log.Error("Ser_GetCourse.proc_emr_getcourse接口错误：" + ex.Message + "\r\n" + ex.StackTrace);
+                _log.Error("Ser_GetOpHisInfo.PROC_OR_GETOPHIS接口错误：" + ex.Message + "\r\n" + ex.StackTrace);
 
             }
             return null;
@@ -132,8 +130,7 @@ namespace BraveTra.Engine
             }
             catch (Exception ex)
             {
-                // The logged name again does not match the service called here.
-                _log.Error("Ser_GetCourse.proc_emr_getcourse接口错误：" + ex.Message + "\r\n" + ex.StackTrace);
+                _log.Error("Ser_GetHisFileList.PROC_OR_LB_GETOPFILELIST接口错误：" + ex.Message + "\r\n" + ex.StackTrace);
 
             }
             return null;

@@ -10,11 +10,7 @@ namespace BraveTra.Engine
 {
     public class WebSingleDisease : Commonality
     {
-        /// <summary>
-        /// The logger is created with the EHR type, so these messages appear under that logger's
-        /// name, not WebSingleDisease.
-        /// </summary>
-        private ILog _log = LogManager.GetLogger(typeof(EHR));
+        private ILog _log = LogManager.GetLogger(typeof(WebSingleDisease));
 
         /// <summary>
         /// 获取模板列表
@@ -104,9 +100,7 @@ namespace BraveTra.Engine
             }
             catch (Exception ex)
             {
-                // The log text names a different service than the one called here, so search the
-                // logs for this message when tracing save failures.
-                _log.Error("Ser_GetPatientInfo.PROC_OR_GETPATIENTINFO 接口错误：" + ex.Message + "\r\n" + ex.StackTrace);
+                _log.Error("Ser_SaveModul.pro_sh_dis_templet_new 接口错误：" + ex.Message + "\r\n" + ex.StackTrace);
             }
 
             return true;

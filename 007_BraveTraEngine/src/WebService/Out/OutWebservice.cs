@@ -117,7 +117,7 @@ namespace BraveTra.Engine.WebService.Out
             }
             catch (Exception e)
             {
-                _log.Error("Ser_EMR_OUT.proc_emr_get_all接口错误：" + e.Message + "\r\n" + e.StackTrace);
+                _log.Error("Ser_EMR_OUT.proc_emr_get_all_out接口错误：" + e.Message + "\r\n" + e.StackTrace);
             }
 
             return null;
