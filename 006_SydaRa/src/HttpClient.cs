@@ -271,12 +271,8 @@ namespace SydaRa {
                 // Any reply whose errorInfo equals this text restarts the application. Restart
                 // starts a new instance and Shutdown ends this one, yet this method still goes on
                 // and returns the response.
-                if(s == "当前帐号在其他地方登录") {
-                    UIUtils.AlertMsg("您的帐号在其他地方登录，请重新登录", 3000);
-
-                    System.Windows.Forms.Application.Restart();
-                    System.Windows.Application.Current.Shutdown();
-                }
+                if(s == "当前帐号在其他地方登录")
+                    ReLogin();
 
                 // Cookies from every reply are merged into cc, so the next request carries them.
                 cc.Add(response.Cookies);
@@ -293,6 +289,16 @@ namespace SydaRa {
                 throw ex;
             }
 
+        }
+
+        /// <summary>
+        /// 帐号在其他地方登录：提示后重启程序（WPF部分单独成方法，只在此时加载）
+        /// </summary>
+        private static void ReLogin() {
+            UIUtils.AlertMsg("您的帐号在其他地方登录，请重新登录", 3000);
+
+            System.Windows.Forms.Application.Restart();
+            System.Windows.Application.Current.Shutdown();
         }
 
         /// <summary>

@@ -213,9 +213,9 @@ namespace SydaRa.UI
                             }
                             else
                             {
-                                RoutedEventArgs e = new RoutedEventArgs(Button.ClickEvent);
-                                GlobalVaraManager._baseTileDic[tileName].TileClick(null, e);
-                                GlobalVaraManager.AddBackModel(tileName, e);
+                                RoutedEventArgs eClick = new RoutedEventArgs(Button.ClickEvent);
+                                GlobalVaraManager._baseTileDic[tileName].TileClick(null, eClick);
+                                GlobalVaraManager.AddBackModel(tileName, eClick);
                                 TopView.getInstance(false).btn_ChcekBack.Visibility = Visibility.Visible;
                             }
                         }
