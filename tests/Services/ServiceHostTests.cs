@@ -1,0 +1,94 @@
+using System;
+using System.Collections;
+using System.Reflection;
+using System.ServiceModel;
+using BraveTra.Engine;
+using BraveTra.Engine.WebService.Out;
+using BraveTra.Tests.Engine;
+using In = BraveTra.Engine.Ser_GetPatientInfo;
+using Out = BraveTra.Engine.Ser_PatientInfo_OUT;
+using Xunit;
+
+namespace BraveTra.Tests.Services
+{
+    /// <summary>A HIS web service on 127.0.0.1 implementing the project's own contracts.</summary>
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
+    public class FakePatientService : In.PROC_OR_GETPATIENTINFO, Out.PROC_OR_GETPATIENTINFO_OUT
+    {
+        public string Sno, Type;
+
+        public In.PROC_OR_GETPATIENTINFO_Response PROC_OR_GETPATIENTINFO(In.PROC_OR_GETPATIENTINFO_Request request)
+        {
+            Sno = request.request[0].FACT_SNO;
+            return new In.PROC_OR_GETPATIENTINFO_Response(new[] { new In.PROC_OR_GETPATIENTINFO_ResponseRecord { NAME = "王五", MATE_NUM = "13800000000", HOME_ADDR = "广州" } });
+        }
+
+        public Out.PROC_OR_GETPATIENTINFO_OUT_Response PROC_OR_GETPATIENTINFO_OUT(Out.PROC_OR_GETPATIENTINFO_OUT_Request request)
+        {
+            Sno = request.request[0].FACT_SNO;
+            Type = request.request[0].TYPE;
+            return new Out.PROC_OR_GETPATIENTINFO_OUT_Response(new[] { new Out.PROC_OR_GETPATIENTINFO_OUT_ResponseRecord { NAME = "赵六" } });
+        }
+    }
+
+    [Collection("Engine settings")]
+    public class ServiceHostTests : IDisposable
+    {
+        readonly FakePatientService service = new FakePatientService();
+        readonly ServiceHost host;
+
+        public ServiceHostTests()
+        {
+            string baseAddress = "http://127.0.0.1:" + RuntimeConfig.FreePort() + "/himapws/services/";
+            Setting._NetWorkSettingModelPath = RuntimeConfig.Write("NetWorkSettingModel.xml",
+                "<NetWorkSettingModel><Time>2000</Time><HIMAPadrress>" + baseAddress + "</HIMAPadrress></NetWorkSettingModel>");
+            Setting.RefreshSetting();
+            host = new ServiceHost(service, new Uri(baseAddress));
+            host.AddServiceEndpoint(typeof(In.PROC_OR_GETPATIENTINFO), new BasicHttpBinding(), "PROC_OR_GETPATIENTINFO/");
+            host.AddServiceEndpoint(typeof(Out.PROC_OR_GETPATIENTINFO_OUT), new BasicHttpBinding(), "PROC_OR_GETPATIENTINFO_OUT/");
+            host.Open();
+            // Mono's metadata fetch does not work, so the channels go into CreateWebService's cache directly.
+            Cache<In.PROC_OR_GETPATIENTINFO>(baseAddress, "PROC_OR_GETPATIENTINFO");
+            Cache<Out.PROC_OR_GETPATIENTINFO_OUT>(baseAddress, "PROC_OR_GETPATIENTINFO_OUT");
+        }
+
+        static void Cache<T>(string baseAddress, string name)
+        {
+            var cache = (Hashtable)typeof(Commonality).GetField("_wsDic", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            cache[name + "|" + typeof(T).FullName] = new ChannelFactory<T>(new BasicHttpBinding(), new EndpointAddress(baseAddress + name + "/")).CreateChannel();
+        }
+
+        public void Dispose()
+        {
+            host.Close();
+            PatientRuntimeInfo.PEntity = new PatientEntity();
+        }
+
+        [Fact]
+        public void GetPatientInfoAsksTheServiceForTheHospitalNumber()
+        {
+            PatientRuntimeInfo.PEntity = new PatientEntity { State = "0", HospitalNumber = "ZY001" };
+            var list = new EHR().GetPatientInfo();
+
+            Assert.Equal("ZY001", service.Sno);
+            Assert.Equal("王五", list[0].NAME);
+            Assert.Equal("13800000000", list[0].MATE_NUM);
+            Assert.Equal("广州", list[0].HOME_ADDR);
+        }
+
+        [Theory]
+        [InlineData("0", "3001")]
+        [InlineData("1", "2001")]
+        [InlineData("2", "3001")]
+        [InlineData("7", "")]
+        public void OutpatientCallsSendTheTypeOfThePatientState(string state, string type)
+        {
+            PatientRuntimeInfo.PEntity = new PatientEntity { State = state, HospitalNumber = "MZ9" };
+            var list = new OutWebservice().GetPatientInfo_Out(null);
+
+            Assert.Equal("MZ9", service.Sno);
+            Assert.Equal(type, service.Type);
+            Assert.Equal("赵六", list[0].NAME);
+        }
+    }
+}
