@@ -188,7 +188,7 @@ namespace Plugin.BraveTra.SingleDisease.DataShow
             check.CheckResult = item.FEXAM_RESULT_CODE;
             check.CheckWay = item.FEXAM_METHOD;
             // Straight single quotes in the image description become typographic ones.
-            check.ImageLook = item.FIMAGE_DESC.Replace('\'', '’');
+            check.ImageLook = item.FIMAGE_DESC == null ? string.Empty : item.FIMAGE_DESC.Replace('\'', '’');
             check.ModalityType = item.FEXAM_MODALITY;
             check.Name = PatientRuntimeInfo.PEntity.Name;
             check.ReportDate = item.FEXAM_REPORT_TIME;

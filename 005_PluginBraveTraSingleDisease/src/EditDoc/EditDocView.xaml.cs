@@ -16,7 +16,6 @@ using Awesomium.Core;
 using Awesomium.Windows.Controls;
 using Plugin.BraveTra.SingleDisease.DataShow;
 using System.Collections.Generic;
-using BraveTra.Engine.Ser_SampleSave;
 using BraveTra.Engine.Utils;
 
 
