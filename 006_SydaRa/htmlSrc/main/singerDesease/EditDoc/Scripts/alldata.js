@@ -1,0 +1,1 @@
+var baseInfo={};var pacsData=[];var lisData=[];var germicultureData=[];var emrData=[];
