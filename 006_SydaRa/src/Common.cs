@@ -53,6 +53,7 @@ namespace SydaRa
             private static int 已就诊 = 2;
             private static int 退诊 = 3;
             private static int 就诊中 = 9;
+            private static int 未诊 = 7;
             private static int 全部 = -1;
             /// <summary>
             /// Unknown text, including "待诊", falls through to 0. That equals 待就诊, so the pending
@@ -70,6 +71,8 @@ namespace SydaRa
                         return 退诊;
                     case "就诊中":
                         return 就诊中;
+                    case "未诊":
+                        return 未诊;
                 }
                 return 0;
             }

@@ -66,6 +66,8 @@ namespace SydaRa.UI
                 //2、把json转成js类型，并绑定
                 if (chatO != null && chatO.replyList != null)
                 {
+                    // 患者的回复用本次诊疗的患者姓名（consultReplyList用的是当前打开的患者）
+                    foreach (Reply r in chatO.replyList) if (r.userType != "1") r.userId = detail.patientName;
                     string chatJson = Newtonsoft.Json.JavaScriptConvert.SerializeObject(chatO);
                     chatJson = chatJson.Replace("userId", "username");
                     App.Current.Dispatcher.Invoke(new Action(delegate {
@@ -87,15 +89,9 @@ namespace SydaRa.UI
                 {
                     for (int i=0;i< str.Length;i++)
                     {
-                        for (int j = 40, n = 0; n < j; n++)
-                        {
-                            grid.Rows =  j/10+1;
-                            grid.Columns = 8;
-
-
-                            for (int m=0;m< grid.Rows; m++)
-                                 Binding(detail.picPrefix +str[i], m);
-                        }
+                        grid.Rows = str.Length / 8 + 1;
+                        grid.Columns = 8;
+                        Binding(detail.picPrefix +str[i], i);
                     }
                     
                 }

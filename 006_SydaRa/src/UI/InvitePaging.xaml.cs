@@ -161,10 +161,11 @@ namespace SydaRa.UI
             int s = pIndex - 4 > 0 ? pIndex - 4 : 1;
             int f = s + 9 > MaxIndex ? MaxIndex : s + 9;
 
-            // The count shown is f, the last number in the window.
-            tbkRecords.Text = string.Format("共{0}页", f);
+            // The count shown is MaxIndex, the number of pages.
+            tbkRecords.Text = string.Format("共{0}页", MaxIndex);
 
             grid.Children.Clear();//删除分页数字控件
+            grid.ColumnDefinitions.Clear();
             for (int i = s; i <= f; i++)
             {
                 //声明一个空的列

@@ -234,7 +234,7 @@ namespace SydaRa.UI
                     var p = new XmlSerialize().DeserializeToModel<PatientEntity>(item + @"\" + "PatientEntity.xml", true);
                     if (p == null) continue;
                     // A missing Lastime is treated as now, so the count runs up to today.
-                    if (string.IsNullOrEmpty(p.Lastime)) p.Lastime = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+                    if (string.IsNullOrEmpty(p.Lastime)) p.Lastime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                     // Convert.ToDateTime returns DateTime.MinValue for a null string and throws
                     // FormatException for unparseable text, which is not caught here.
                     DateTime startTime = Convert.ToDateTime(p.Date);

@@ -1960,7 +1960,7 @@ namespace SydaRa.UI
                         }
                         catch (Exception clickEx)
                         {
-                            File.WriteAllText(System.AppDomain.CurrentDomain.BaseDirectory + "/htmlSrc/main/singerDesease/EditDoc/NotRpHistory.html", "<html><body>" + clickEx.Message + "</body></html>", System.Text.Encoding.UTF8);
+                            File.WriteAllText(System.AppDomain.CurrentDomain.BaseDirectory + "/htmlSrc/main/remote/html/NotRpHistory.html", "<html><body>" + clickEx.Message + "</body></html>", System.Text.Encoding.UTF8);
                             _webDealWith.LoadURL(new Uri("file:///" + System.AppDomain.CurrentDomain.BaseDirectory + "/htmlSrc/main/remote/html/NotRpHistory.html"));
                             UIUtils.AlertMsg(clickEx.Message, 1000);
                         }
@@ -2024,10 +2024,10 @@ namespace SydaRa.UI
                     Doctor.getInstance().startReceiveThread();
                     Doctor.getInstance().onReceiveMsg += ((fromDoctorName, fromDoctorId, msgId, msg) =>
                     {
-                        string action = JsonHelper.readKey(msg, "action");
+                        string action = JsonHelper.readKey(msg, "msgType");
                         string diagnosisId = JsonHelper.readKey(msg, "diagnosisId");
                         string meetingId = JsonHelper.readKey(msg, "meetingId");
-                        string msgstr = JsonHelper.readKey(msg, "msg");
+                        string msgstr = JsonHelper.readKey(msg, "msgBody");
 
                         // A message without an action is logged only once per msgId. TempMsgList
                         // keeps every id logged this way.

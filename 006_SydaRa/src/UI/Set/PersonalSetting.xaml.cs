@@ -524,6 +524,7 @@ namespace SydaRa.UI.Set
                     tb_oldPrompt.Text = "原密码输入长度不符合，请重新输入！";
                     tb_oldPwd.Password = "";
                 }
+                return;
             }
 
             // Only one outcome follows: a short new password, a mismatch, or the server call. The

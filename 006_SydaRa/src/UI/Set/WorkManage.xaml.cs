@@ -259,7 +259,7 @@ namespace SydaRa.UI.Set
 
             if (t == Common.scheduleType.仅一次)
             {
-                if (lastTowWeedSch.Find(delegate(sche s) { return s.scheduleDay == subDate && ((sTime.CompareTo(s.startHour) <= 0 || sTime.CompareTo(s.endHour) >= 0) && (eTime.CompareTo(s.startHour) <= 0 || eTime.CompareTo(s.endHour) >= 0) || sTime.CompareTo(s.startHour) < 0 && eTime.CompareTo(s.endHour) > 0); }) != null)
+                if (lastTowWeedSch.Find(delegate(sche s) { return s.scheduleDay == subDate && ((sTime.CompareTo(s.startHour) > 0 && sTime.CompareTo(s.endHour) < 0) || (eTime.CompareTo(s.startHour) > 0 && eTime.CompareTo(s.endHour) < 0) || sTime.CompareTo(s.startHour) < 0 && eTime.CompareTo(s.endHour) > 0); }) != null)
                 {
                     UIUtils.AlertMsg("此时间段存在排班冲突！", 3000, 0, "", 0, true);
                     return;
