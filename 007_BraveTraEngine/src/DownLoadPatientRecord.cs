@@ -4,39 +4,30 @@ using System.IO;
 using System.Collections.Generic;
 using System.Diagnostics;
 using log4net;
-using BraveTra.Engine.Ser_GetExamByPatientID;
 using BraveTra.Engine.Ser_GetExam;
 using System.Configuration;
 using BraveTra.Engine.Ser_ThreeSingle;
 using BraveTra.Engine.WebService;
 using BraveTra.Engine.WebService.Out;
-using BraveTra.Engine.Ser_QueryResearchEHR;
-using BraveTra.Engine.Ser_EMR_GetOrder;
 using BraveTra.Engine.Ser_OR_GetOrders;
-using BraveTra.Engine.Ser_Ser_EMR_Getlstlist;
 using BraveTra.Engine.Ser_EMR_GetALL;
 using BraveTra.Engine.Ser_GetPatientInfo;
-using BraveTra.Engine.Ser_OR_GetPreOperative;
 using System.Windows.Threading;
 using ZPACSClientProxy.Util;
 using System.Threading;
 using System.Windows;
 using BraveTra.Engine.Ser_GetPetientBaseInfo;
-using BraveTra.Engine.Ser_SaveANESTHESIA;
 using BraveTra.Engine.Business;
 using System.Runtime.InteropServices;
 using BraveTra.Engine.Ser_CureHis;
 using BraveTra.Engine.Ser_LIS_OUT;
 using BraveTra.Engine.Ser_GetAllLISData;
 using BraveTra.Engine.Ser_GetExamImage;
-using BraveTra.Encryption;
-using BraveTra.Engine.Ser_GetStudyID_LB;
 using BraveTra.Engine.Ser_PatientInfo_OUT;
 using System.Windows.Forms;
 using BraveTra.Engine.Ser_OR_GetLabMicro;
 using BraveTra.Engine.Ser_GetStudyID_440106001;
 using BraveTra.Engine.Ser_Get_StaAll;
-using BraveTra.Engine.Ser_ANES_OUT;
 
 namespace BraveTra.Engine
 {
@@ -157,7 +148,7 @@ namespace BraveTra.Engine
                 return;
             }
 
-            _isVedioOver = false;
+            _isVedioOver = true;//本下载无视频数据
             _isPacsOver = false;
             _isEMROver = false;
 
@@ -677,7 +668,7 @@ namespace BraveTra.Engine
                             result[0].NAME = name;
                         }
                         //电话脱敏  
-                        if (!string.IsNullOrEmpty(result[0].MATE_NUM))
+                        if (!string.IsNullOrEmpty(result[0].MATE_NUM) && result[0].MATE_NUM.Length > 3)
                         {
                             // The first 3 characters are kept, followed by 8 stars. Example:
                             // "13812345678" becomes "138********".
@@ -722,7 +713,7 @@ namespace BraveTra.Engine
                             result[0].NAME = name;
                         }
                         //电话脱敏  
-                        if (!string.IsNullOrEmpty(result[0].MATE_NUM))
+                        if (!string.IsNullOrEmpty(result[0].MATE_NUM) && result[0].MATE_NUM.Length > 3)
                         {
                             result[0].MATE_NUM = result[0].MATE_NUM.Substring(0, 3);
                             result[0].MATE_NUM += "********";
@@ -752,12 +743,12 @@ namespace BraveTra.Engine
             if (_globalEntity.State == "1" || _globalEntity.State == "2")
             {//STATE： 门诊
                 OutWebservice ws = new OutWebservice();
-                ws.GetAdvice_Out(_globalEntity.HospitalNumber, downLoadPath + "/Advice.xml");
+                ws.GetAdvice_Out(_globalEntity.HospitalNumber, downLoadPath + "/Advice.xml", true);
             }
             else
             {
                 EHR ehr = new EHR();
-                var result = ehr.GetOrdersDown(_globalEntity.HospitalNumber, downLoadPath + "/Advice.xml");
+                var result = ehr.GetOrdersDown(_globalEntity.HospitalNumber, downLoadPath + "/Advice.xml", true);
                 // The H1 statistic counts order rows. It is recorded only for non-outpatient
                 // patients and only in server mode.
                 if (result != null && result.Count > 0 && _isInServer)
@@ -857,7 +848,7 @@ namespace BraveTra.Engine
                 }
 
                 //普通LIS数据
-                ws.GetLabmicro_Out(_globalEntity.HospitalNumber, downLoadPath + "/labmicro.xml");
+                ws.GetLabmicro_Out(_globalEntity.HospitalNumber, downLoadPath + "/labmicro.xml", true);
             }
             else
             {//非门诊

@@ -6,10 +6,6 @@ using System.Text;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using Messagebox;
-using Globals;
-using Loginbox;
-using Httpbox;
 using System.IO;
 using System.Windows.Input;
 using System.Threading;
@@ -29,16 +25,13 @@ using MahApps.Metro.Controls;
 using System.Windows.Forms;
 using SydaRa.ReturnJson;
 using Awesomium.Windows.Controls;
-using SydaRa.UI.Set.Account;
 using log4net;
 using Plugin.BraveTra.SingleDisease.EditDoc;
 using Plugin.BraveTra.PACS;
 using Plugin.BraveTra.Remote;
-using SydaRa.UI.Set.WorkM;
-using SydaRa.UI.Management;
 using SydaRa.UI.Set;
 using BraveTra.Engine.Models;
-using BraveTra.Engine.Setting;
+using static BraveTra.Engine.Setting;
 using SydaRa.ReturnJson;
 namespace SydaRa.UI
 {
@@ -389,10 +382,10 @@ namespace SydaRa.UI
                             item.ContentTabItem = itemE;
                         }));
 
-                    // Tiles that ask for it get a goto-page entry under their TileName. The
-                    // delegate does nothing.
+                    // Tiles that ask for it get a goto-page entry under their TileName; it opens
+                    // the tile as a main-menu click does.
                     if (item.IsGotoPage)
-                        BridgeConnect.AddGotoPage(item.TileName, delegate { });
+                        BridgeConnect.AddGotoPage(item.TileName, delegate { var eGoto = new RoutedEventArgs(); item.TileClick(null, eGoto); GlobalVaraManager.AddBackModel(item.TileName, eGoto); btn_ChcekBack.Visibility = Visibility.Visible; });
 
                 }
             }
@@ -1967,7 +1960,7 @@ namespace SydaRa.UI
                         }
                         catch (Exception clickEx)
                         {
-                            File.WriteAllText(System.AppDomain.CurrentDomain.BaseDirectory + "/htmlSrc/main/singerDesease/EditDoc/NotRpHistory.html", "<html><body>" + clickEx.Message + "</body></html>", System.Text.Encoding.UTF8);
+                            File.WriteAllText(System.AppDomain.CurrentDomain.BaseDirectory + "/htmlSrc/main/remote/html/NotRpHistory.html", "<html><body>" + clickEx.Message + "</body></html>", System.Text.Encoding.UTF8);
                             _webDealWith.LoadURL(new Uri("file:///" + System.AppDomain.CurrentDomain.BaseDirectory + "/htmlSrc/main/remote/html/NotRpHistory.html"));
                             UIUtils.AlertMsg(clickEx.Message, 1000);
                         }
@@ -2031,10 +2024,10 @@ namespace SydaRa.UI
                     Doctor.getInstance().startReceiveThread();
                     Doctor.getInstance().onReceiveMsg += ((fromDoctorName, fromDoctorId, msgId, msg) =>
                     {
-                        string action = JsonHelper.readKey(msg, "action");
+                        string action = JsonHelper.readKey(msg, "msgType");
                         string diagnosisId = JsonHelper.readKey(msg, "diagnosisId");
                         string meetingId = JsonHelper.readKey(msg, "meetingId");
-                        string msgstr = JsonHelper.readKey(msg, "msg");
+                        string msgstr = JsonHelper.readKey(msg, "msgBody");
 
                         // A message without an action is logged only once per msgId. TempMsgList
                         // keeps every id logged this way.
@@ -2213,7 +2206,10 @@ namespace SydaRa.UI
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void Btn_Refresh_Click(object sender, RoutedEventArgs args)
-        {            
+        {
+            // The page on top of the back stack is the current one; its tile's refresh runs.
+            BackModel current = GlobalVaraManager._BackMethodList.Count > 0 ? GlobalVaraManager._BackMethodList[GlobalVaraManager._BackMethodList.Count - 1] : null;
+            if (current != null && current.BeforeReflush != null) current.BeforeReflush(sender, args);
         }
         /// <summary>
         /// 返回按钮
