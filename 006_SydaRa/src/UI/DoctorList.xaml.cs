@@ -35,7 +35,7 @@ namespace SydaRa.UI
             {
                 // Each read of this property calls getDoctorList again, filtered by ForSeach, and
                 // drops the signed-in doctor so they cannot invite themselves.
-                List<ReturnJson.DoctorList> dlist = SeltaLix.getInstance().getDoctorList("1", 0, ForSeach);
+                List<ReturnJson.DoctorList> dlist = SeltaLix.getInstance().getDoctorList("1", 0, ForSeach) ?? new List<ReturnJson.DoctorList>();
                 for (int i = 0; i < dlist.Count; i++)
                 {
                     if (dlist[i].doctorId == Doctor.getInstance().doctorID)

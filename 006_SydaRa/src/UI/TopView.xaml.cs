@@ -280,7 +280,7 @@ namespace SydaRa.UI
         {
             // The window handle is read on the calling thread before the worker starts. The worker
             // only receives the value.
-            IntPtr handle = new WindowInteropHelper(this).Handle;
+            IntPtr handle = new WindowInteropHelper(this).EnsureHandle();
             new Thread(delegate()
             {
                 try
@@ -2021,7 +2021,6 @@ namespace SydaRa.UI
                             }));
                         }) { IsBackground = true }.Start();
                     }
-                    Doctor.getInstance().startReceiveThread();
                     Doctor.getInstance().onReceiveMsg += ((fromDoctorName, fromDoctorId, msgId, msg) =>
                     {
                         string action = JsonHelper.readKey(msg, "msgType");
@@ -2086,6 +2085,8 @@ namespace SydaRa.UI
                             Doctor.getInstance().markToReadMsg(msgId);
                         }
                     });
+                    // 先订阅再开始接收，第一次收到的消息才有人处理
+                    Doctor.getInstance().startReceiveThread();
                 }) { IsBackground = true }.Start();
             });
             // The full widths are saved before anything collapses the panels, so the collapse
