@@ -63,3 +63,13 @@ function touchInputs() {
     var f = document.querySelectorAll('input[type=text],input:not([type]),textarea');
     for (var i = 0; i < f.length; i++) f[i].onfocus = function () { callHost('showTouch'); };
 }
+
+// Elements marked data-bound="name" stay hidden until the host binds name (the same page serves
+// hosts that bind different callbacks).
+function showWhenBound() {
+    var e = document.querySelectorAll('[data-bound]');
+    for (var i = 0; i < e.length; i++) (function (el) {
+        el.style.display = 'none';
+        whenReady(function () { return bound(el.getAttribute('data-bound')); }, function () { el.style.display = ''; });
+    })(e[i]);
+}
