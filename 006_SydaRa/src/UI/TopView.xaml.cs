@@ -280,7 +280,7 @@ namespace SydaRa.UI
         {
             // The window handle is read on the calling thread before the worker starts. The worker
             // only receives the value.
-            IntPtr handle = new WindowInteropHelper(this).Handle;
+            IntPtr handle = new WindowInteropHelper(this).EnsureHandle();
             new Thread(delegate()
             {
                 try
@@ -1960,7 +1960,7 @@ namespace SydaRa.UI
                         }
                         catch (Exception clickEx)
                         {
-                            File.WriteAllText(System.AppDomain.CurrentDomain.BaseDirectory + "/htmlSrc/main/singerDesease/EditDoc/NotRpHistory.html", "<html><body>" + clickEx.Message + "</body></html>", System.Text.Encoding.UTF8);
+                            File.WriteAllText(System.AppDomain.CurrentDomain.BaseDirectory + "/htmlSrc/main/remote/html/NotRpHistory.html", "<html><body>" + clickEx.Message + "</body></html>", System.Text.Encoding.UTF8);
                             _webDealWith.LoadURL(new Uri("file:///" + System.AppDomain.CurrentDomain.BaseDirectory + "/htmlSrc/main/remote/html/NotRpHistory.html"));
                             UIUtils.AlertMsg(clickEx.Message, 1000);
                         }
@@ -2021,13 +2021,12 @@ namespace SydaRa.UI
                             }));
                         }) { IsBackground = true }.Start();
                     }
-                    Doctor.getInstance().startReceiveThread();
                     Doctor.getInstance().onReceiveMsg += ((fromDoctorName, fromDoctorId, msgId, msg) =>
                     {
-                        string action = JsonHelper.readKey(msg, "action");
+                        string action = JsonHelper.readKey(msg, "msgType");
                         string diagnosisId = JsonHelper.readKey(msg, "diagnosisId");
                         string meetingId = JsonHelper.readKey(msg, "meetingId");
-                        string msgstr = JsonHelper.readKey(msg, "msg");
+                        string msgstr = JsonHelper.readKey(msg, "msgBody");
 
                         // A message without an action is logged only once per msgId. TempMsgList
                         // keeps every id logged this way.
@@ -2086,6 +2085,8 @@ namespace SydaRa.UI
                             Doctor.getInstance().markToReadMsg(msgId);
                         }
                     });
+                    // 先订阅再开始接收，第一次收到的消息才有人处理
+                    Doctor.getInstance().startReceiveThread();
                 }) { IsBackground = true }.Start();
             });
             // The full widths are saved before anything collapses the panels, so the collapse
