@@ -52,6 +52,12 @@ namespace SydaRa
             InitializeComponent();
             if (_mainWindow == null)
                 _mainWindow = this;
+            // 注销后再次显示时换一张验证码
+            IsVisibleChanged += (s, e) =>
+            {
+                if (IsVisible && IsLoaded)
+                    LoadZhck();
+            };
             BridgeConnect.AddGotoPage("StopLisener", (s, e) =>
             {
                 if (_listener != null)

@@ -296,6 +296,8 @@ namespace SydaRa.UI
                                 System.Windows.MessageBox.Show("PACS模块缺少DLL文件支持，请下载PACS模块进行更新。"); 
                                 
                                 CloseWindow();
+                                // 视图已关闭，回到登录窗口（与注销相同）
+                                MainWindow.getInstance().Visibility = Visibility.Visible;
                             }));
                     
 
