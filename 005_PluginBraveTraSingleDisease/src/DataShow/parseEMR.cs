@@ -25,9 +25,8 @@ namespace Plugin.BraveTra.SingleDisease.DataShow
             // GetEMRData caches the whole response under hospital number + "EMR"; without it the
             // offline file is read.
             var response = AppCache.GetCache(PatientRuntimeInfo.PEntity.HospitalNumber + "EMR") as proc_emr_get_all_Response;
-            string path = PathInfo.OfflineDataPath + "\\EMR\\AllEMRData.xml";
-            if (response == null && File.Exists(path))
-                response = new XmlSerialize().DeserializeToModel<proc_emr_get_all_Response>(path, true);
+            if (response == null && File.Exists(PathInfo.OfflineDataPath + "\\EMR\\AllEMRData.xml"))
+                response = new XmlSerialize().DeserializeToModel<proc_emr_get_all_Response>(PathInfo.OfflineDataPath + "\\EMR\\AllEMRData.xml", true);
             var records = response == null ? null : response.response;
             ModelScript.Write("emrdata.js", "EmrData", ModelScript.Pick(_ModuleList, "EMR", records, "CDATYPE"));
             return true;

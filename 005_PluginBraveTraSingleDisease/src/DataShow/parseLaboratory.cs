@@ -28,7 +28,6 @@ namespace Plugin.BraveTra.SingleDisease.DataShow
             var lisData = AppCache.GetCache(PatientRuntimeInfo.PEntity.HospitalNumber + "_Laboratory") as string;
             if (lisData == "-1") return false;
             var records = new List<object>();
-            string path = PathInfo.OfflineDataPath + "\\LIS\\lisinfo.xml";
             if (!string.IsNullOrEmpty(lisData) && lisData.TrimStart().StartsWith("["))
             {
                 // The lab tiles cache [{Group:"…",Data:[TestModel…]}]; groups come from the offline
@@ -39,9 +38,9 @@ namespace Plugin.BraveTra.SingleDisease.DataShow
                     else records.Add(item);
                 }
             }
-            else if (File.Exists(path))
+            else if (File.Exists(PathInfo.OfflineDataPath + "\\LIS\\lisinfo.xml"))
             {
-                var list = new XmlSerialize().DeserializeToModel<List<TestModel>>(path, true);
+                var list = new XmlSerialize().DeserializeToModel<List<TestModel>>(PathInfo.OfflineDataPath + "\\LIS\\lisinfo.xml", true);
                 if (list != null) records.AddRange(list);
             }
             ModelScript.Write("labdata.js", "LabData", ModelScript.Pick(_ModuleList, "LIS", records, "TestName"));
