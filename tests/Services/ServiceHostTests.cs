@@ -67,8 +67,8 @@ namespace BraveTra.Tests.Services
         [Fact]
         public void GetPatientInfoAsksTheServiceForTheHospitalNumber()
         {
-            PatientRuntimeInfo.PEntity = new PatientEntity { State = "0", HospitalNumber = "ZY001" };
-            var list = new EHR().GetPatientInfo();
+            PatientRuntimeInfo.PEntity = new PatientEntity { State = "0" };
+            var list = new EHR().GetPatientInfo("", false, "ZY001");
 
             Assert.Equal("ZY001", service.Sno);
             Assert.Equal("王五", list[0].NAME);
