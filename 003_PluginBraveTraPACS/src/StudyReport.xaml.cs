@@ -19,6 +19,11 @@ namespace Plugin.BraveTra.PACS
         {
             InitializeComponent();
             DataContext = model;
+            // Over the image window (the place TopView gives it too); callers may set their own.
+            Left = RuntimeInfo.TopViewL;
+            Top = RuntimeInfo.TopViewH * 13 / 108;
+            Width = RuntimeInfo.TopViewW * 9 / 11;
+            Height = RuntimeInfo.TopViewH * 95 / 108;
             Closed += (s, e) => { _closed = true; IsHide = false; };
         }
 
