@@ -56,6 +56,8 @@ namespace SydaRa.UI
                 _webChat = new WebControl();
             _webChat.Source = new Uri("file:///" + AppDomain.CurrentDomain.BaseDirectory + "/htmlSrc/main/remote/html/history.html");
             grid.Children.Clear();
+            // 页面控件是共用的，先从上一个窗口中取下
+            if (_webChat.Parent is Panel) ((Panel)_webChat.Parent).Children.Remove(_webChat);
                 grid.Children.Add(_webChat);
                                   
             _webChat.DocumentReady += (ss, ee) => {
