@@ -52,15 +52,17 @@ namespace BraveTra.Tests.Services
             Cache<Out.PROC_OR_GETPATIENTINFO_OUT>(baseAddress, "PROC_OR_GETPATIENTINFO_OUT");
         }
 
+        static readonly Hashtable cache = (Hashtable)typeof(Commonality).GetField("_wsDic", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+
         static void Cache<T>(string baseAddress, string name)
         {
-            var cache = (Hashtable)typeof(Commonality).GetField("_wsDic", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
             cache[name + "|" + typeof(T).FullName] = new ChannelFactory<T>(new BasicHttpBinding(), new EndpointAddress(baseAddress + name + "/")).CreateChannel();
         }
 
         public void Dispose()
         {
             host.Close();
+            cache.Clear();
             PatientRuntimeInfo.PEntity = new PatientEntity();
         }
 
