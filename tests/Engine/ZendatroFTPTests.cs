@@ -19,7 +19,7 @@ namespace BraveTra.Tests.Engine
             Directory.CreateDirectory(Path.Combine(root, "up"));
             Directory.CreateDirectory(Path.Combine(root, "empty"));
             Process server = Process.Start(new ProcessStartInfo("/usr/bin/python3",
-                "-m pyftpdlib -i 127.0.0.1 -p " + port + " -w -u ftpuser -P ftppwd -d " + root) { UseShellExecute = false, RedirectStandardError = true });
+                "-m pyftpdlib -i 127.0.0.1 -p " + port + " -w -u ftpuser -P ftppwd -d " + root) { UseShellExecute = false, RedirectStandardError = true, WorkingDirectory = root });
             server.BeginErrorReadLine();
             try
             {
