@@ -29,10 +29,6 @@ namespace SydaRa
         public static long allLeng = 0;
         public static long currentLeng = 0;
 
-        /// <summary>
-        /// 当前版本低于服务器要求的最低版本，不能登录
-        /// </summary>
-        private static bool _mustUpdate = false;
         private static Thread _versionThread;
 
         /// <summary>
@@ -107,13 +103,6 @@ namespace SydaRa
             string phone = tb_phone.Text.Trim();
             if (IsEmpty(phone, "手机号") || IsEmpty(pb_pwd.Password, "密码") || IsEmpty(tb_zhck.Text.Trim(), "验证码"))
                 return;
-            // 版本检查结束后才能登录
-            _versionThread.Join();
-            if (_mustUpdate)
-            {
-                UIUtils.AlertMsg("当前版本过低，请安装新版本后再登录！", 3000, 0, "", 0, true);
-                return;
-            }
             try
             {
                 ReturnJson.Login ret = Doctor.getInstance().login(phone, pb_pwd.Password, tb_zhck.Text.Trim());
@@ -226,17 +215,15 @@ namespace SydaRa
         }
 
         /// <summary>
-        /// 版本检查：有新版本时下载升级包；低于最低版本时不能登录
+        /// 版本检查：有新版本时下载升级包
         /// </summary>
         private static void CheckVersion()
         {
             ReturnJson.VersionInfo v = SeltaLix.getInstance().GetVersionInfo();
             if (v == null) return;
             Version current = Assembly.GetExecutingAssembly().GetName().Version;
-            Version newest, lowest;
-            _mustUpdate = Version.TryParse(v.lowestVersion, out lowest) && current < lowest;
-            bool hasNew = Version.TryParse(v.versionName, out newest) && current < newest;
-            if ((hasNew || _mustUpdate) && !string.IsNullOrEmpty(v.downUrl))
+            Version newest;
+            if (Version.TryParse(v.versionName, out newest) && current < newest && !string.IsNullOrEmpty(v.downUrl))
                 DownLoadUpdate(v.downUrl);
         }
 
