@@ -110,29 +110,9 @@ namespace HikPlayer
             _box.StopPreview();
         }
 
-        public void JpegCapture(string filePath)
-        {
-            _box.JpegCapture(filePath);
-        }
-
-        public bool Record(string fileName)
-        {
-            return _box.Record(fileName);
-        }
-
-        public void StopRecord()
-        {
-            _box.StopRecord();
-        }
-
         public void StartVoiceCom(uint voiceChan = 1, bool needCBNoEncData = false)
         {
             _box.StartVoiceCom(voiceChan, needCBNoEncData);
-        }
-
-        public void StopVoiceCom()
-        {
-            _box.StopVoiceCom();
         }
 
         public void Release()
