@@ -63,11 +63,11 @@ namespace Awesomium.Core
 
     public class JSObject : IDisposable
     {
-        public readonly Dictionary<string, JavascriptMethodEventHandler> Methods = new Dictionary<string, JavascriptMethodEventHandler>();
+        private readonly Dictionary<string, JavascriptMethodEventHandler> methods = new Dictionary<string, JavascriptMethodEventHandler>();
 
         public void Bind(string name, bool hasReturnValue, JavascriptMethodEventHandler handler)
         {
-            Methods[name] = handler;
+            methods[name] = handler;
         }
 
         public void Dispose()
@@ -82,7 +82,7 @@ namespace Awesomium.Windows.Controls
 
     public class WebControl : Control, IDisposable
     {
-        public readonly Dictionary<string, JSObject> GlobalObjects = new Dictionary<string, JSObject>();
+        private readonly Dictionary<string, JSObject> globalObjects = new Dictionary<string, JSObject>();
 
         public event UrlEventHandler DocumentReady;
 
@@ -105,10 +105,10 @@ namespace Awesomium.Windows.Controls
         public JSObject CreateGlobalJavascriptObject(string name)
         {
             JSObject obj;
-            if (!GlobalObjects.TryGetValue(name, out obj))
+            if (!globalObjects.TryGetValue(name, out obj))
             {
                 obj = new JSObject();
-                GlobalObjects[name] = obj;
+                globalObjects[name] = obj;
             }
             return obj;
         }
