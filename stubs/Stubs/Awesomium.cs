@@ -1,8 +1,7 @@
 // Stand-in for the Awesomium browser engine (outside library, not served here). A browser engine is not rebuilt:
-// WebControl is a plain WPF element that records the page it is given and the objects bound for its scripts,
-// so the program's code runs; it renders nothing and runs no script.
+// WebControl is a plain WPF element that records the page it is given, so the program's code runs;
+// it renders nothing and runs no script.
 using System;
-using System.Collections.Generic;
 using System.Windows.Controls;
 
 namespace Awesomium.Core
@@ -21,11 +20,6 @@ namespace Awesomium.Core
 
     public class JavascriptMethodEventArgs : EventArgs
     {
-        public JavascriptMethodEventArgs(params JSValue[] arguments)
-        {
-            Arguments = arguments;
-        }
-
         public JSValue[] Arguments { get; private set; }
 
         public JSValue Result { get; set; }
@@ -63,11 +57,8 @@ namespace Awesomium.Core
 
     public class JSObject : IDisposable
     {
-        private readonly Dictionary<string, JavascriptMethodEventHandler> methods = new Dictionary<string, JavascriptMethodEventHandler>();
-
         public void Bind(string name, bool hasReturnValue, JavascriptMethodEventHandler handler)
         {
-            methods[name] = handler;
         }
 
         public void Dispose()
@@ -82,8 +73,6 @@ namespace Awesomium.Windows.Controls
 
     public class WebControl : Control, IDisposable
     {
-        private readonly Dictionary<string, JSObject> globalObjects = new Dictionary<string, JSObject>();
-
         public event UrlEventHandler DocumentReady;
 
         public event EventHandler ProcessCreated;
@@ -104,16 +93,10 @@ namespace Awesomium.Windows.Controls
 
         public JSObject CreateGlobalJavascriptObject(string name)
         {
-            JSObject obj;
-            if (!globalObjects.TryGetValue(name, out obj))
-            {
-                obj = new JSObject();
-                globalObjects[name] = obj;
-            }
-            return obj;
+            return new JSObject();
         }
 
-        // Once a page is given, the page's process and document count as ready (raised after the caller's own lines have run).
+        // Once a page is given, the page's process, session and document count as ready (raised after the caller's own lines have run).
         public void LoadURL(Uri url)
         {
             source = url;
@@ -135,6 +118,7 @@ namespace Awesomium.Windows.Controls
             {
                 ProcessCreated(this, EventArgs.Empty);
             }
+            WebSession = new WebSession();
             IsDocumentReady = true;
             if (DocumentReady != null)
             {
