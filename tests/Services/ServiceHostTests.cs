@@ -1,11 +1,15 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Reflection;
 using System.ServiceModel;
 using BraveTra.Engine;
 using BraveTra.Engine.WebService.Out;
 using BraveTra.Tests.Engine;
+using Newtonsoft.Json;
+using Plugin.BraveTra.SingleDisease.EditDoc;
 using In = BraveTra.Engine.Ser_GetPatientInfo;
+using Orders = BraveTra.Engine.Ser_Advice_OUT;
 using Out = BraveTra.Engine.Ser_PatientInfo_OUT;
 using Xunit;
 
@@ -13,7 +17,7 @@ namespace BraveTra.Tests.Services
 {
     /// <summary>A HIS web service on 127.0.0.1 implementing the project's own contracts.</summary>
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
-    public class FakePatientService : In.PROC_OR_GETPATIENTINFO, Out.PROC_OR_GETPATIENTINFO_OUT
+    public class FakePatientService : In.PROC_OR_GETPATIENTINFO, Out.PROC_OR_GETPATIENTINFO_OUT, Orders.PROC_OR_GETORDERS_OUT
     {
         public string Sno, Type;
 
@@ -28,6 +32,12 @@ namespace BraveTra.Tests.Services
             Sno = request.request[0].FACT_SNO;
             Type = request.request[0].TYPE;
             return new Out.PROC_OR_GETPATIENTINFO_OUT_Response(new[] { new Out.PROC_OR_GETPATIENTINFO_OUT_ResponseRecord { NAME = "赵六" } });
+        }
+
+        public Orders.PROC_OR_GETORDERS_OUT_Response PROC_OR_GETORDERS_OUT(Orders.PROC_OR_GETORDERS_OUT_Request request)
+        {
+            Sno = request.request[0].FIN_SNO;
+            return new Orders.PROC_OR_GETORDERS_OUT_Response(new[] { new Orders.PROC_OR_GETORDERS_OUT_ResponseRecord { FORDER_CLASS = "西药", FDRUG_NAME = "阿莫西林" } });
         }
     }
 
@@ -46,10 +56,12 @@ namespace BraveTra.Tests.Services
             host = new ServiceHost(service, new Uri(baseAddress));
             host.AddServiceEndpoint(typeof(In.PROC_OR_GETPATIENTINFO), new BasicHttpBinding(), "PROC_OR_GETPATIENTINFO/");
             host.AddServiceEndpoint(typeof(Out.PROC_OR_GETPATIENTINFO_OUT), new BasicHttpBinding(), "PROC_OR_GETPATIENTINFO_OUT/");
+            host.AddServiceEndpoint(typeof(Orders.PROC_OR_GETORDERS_OUT), new BasicHttpBinding(), "PROC_OR_GETORDERS_OUT/");
             host.Open();
             // Mono's metadata fetch does not work, so the channels go into CreateWebService's cache directly.
             Cache<In.PROC_OR_GETPATIENTINFO>(baseAddress, "PROC_OR_GETPATIENTINFO");
             Cache<Out.PROC_OR_GETPATIENTINFO_OUT>(baseAddress, "PROC_OR_GETPATIENTINFO_OUT");
+            Cache<Orders.PROC_OR_GETORDERS_OUT>(baseAddress, "PROC_OR_GETORDERS_OUT");
         }
 
         static readonly Hashtable cache = (Hashtable)typeof(Commonality).GetField("_wsDic", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
@@ -91,6 +103,18 @@ namespace BraveTra.Tests.Services
             Assert.Equal("MZ9", service.Sno);
             Assert.Equal(type, service.Type);
             Assert.Equal("赵六", list[0].NAME);
+        }
+
+        [Fact]
+        public void OutpatientOrdersReachTheAdviceRowsByName()
+        {
+            // 005 parseAdvice turns the order JSON into AdviceModule rows and picks them by FORDER_CLASS.
+            PatientRuntimeInfo.PEntity = new PatientEntity { State = "1" };
+            var rows = JavaScriptConvert.DeserializeObject<List<AdviceModule>>(new EHR().GetOrdersByJson("MZ9"));
+
+            Assert.Equal("MZ9", service.Sno);
+            Assert.Equal("西药", rows[0].FORDER_CLASS);
+            Assert.Equal("阿莫西林", rows[0].FDRUG_NAME);
         }
     }
 }
