@@ -160,10 +160,11 @@ namespace Plugin.BraveTra.HIS
                         string xmlData = PathInfo.OfflineDataPath + "\\ThreeSingle\\ThreeSingle.xml";
                         if (File.Exists(xmlData))
                         {
-                            // When a local patient id is set and differs from the chart's FID, the
-                            // backed-up data is read with the out-service deserializer. Otherwise
-                            // the local file is read.
-                            if (!string.IsNullOrEmpty(RuntimeInfo.LocalMPI) && RuntimeInfo.LocalMPI != PatientRuntimeInfo.PEntity.FID)//获取备份过来的三测单数据（体温、脉搏、心律）
+                            // An outpatient's files hold the outpatient record type (the download
+                            // and the refresh save them through the outpatient service), so they
+                            // are read with the out-service deserializer. Otherwise the inpatient
+                            // file is read.
+                            if (PatientRuntimeInfo.IsOutPatient)//获取备份过来的三测单数据（体温、脉搏、心律）
                             {                             
                                 json = outWsThis.DeserializeThreeSingleOut(xmlData); //获取备份过来的三测单数据（体温、脉搏、心律）
                                 if (json.Equals("[]"))

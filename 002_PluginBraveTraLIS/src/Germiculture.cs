@@ -132,11 +132,10 @@ namespace Plugin.BraveTra.LIS
                         var path = PathInfo.OfflineDataPath + "\\LIS\\labmicro.xml";
                         if (File.Exists(path))
                         {
-                            // When LocalMPI is set and differs from the current patient's FID, the
-                            // file goes through SerializeLabmicro. Otherwise it is deserialized
-                            // directly.
-                            if (!string.IsNullOrEmpty(RuntimeInfo.LocalMPI) &&
-                                RuntimeInfo.LocalMPI != PatientRuntimeInfo.PEntity.FID)
+                            // An outpatient's file holds the outpatient record type (the download
+                            // and the refresh save it through the outpatient service), so it goes
+                            // through SerializeLabmicro. Otherwise it is deserialized directly.
+                            if (PatientRuntimeInfo.IsOutPatient)
                             {
                                 var records = new global::BraveTra.Engine.WebService.Out.OutWebservice().SerializeLabmicro(path, true);
                                 if (records != null && records.Count > 0)

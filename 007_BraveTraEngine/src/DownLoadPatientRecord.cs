@@ -682,7 +682,9 @@ namespace BraveTra.Engine
                             result[0].SELF_NUM += "********";
                         }
                     }
-                    bool flag = new XmlSerialize().SerializeToXml<List<PROC_OR_GETPATIENTINFO_OUT_ResponseRecord>>(result.ToList(), downLoadPath + "/patientinfo.xml");
+                    // Saved as the inpatient record type that the patient-info reader takes, by
+                    // EHR's JSON round trip (fields of the same name carry over).
+                    bool flag = new XmlSerialize().SerializeToXml(Newtonsoft.Json.JavaScriptConvert.DeserializeObject<List<Ser_GetPatientInfo.PROC_OR_GETPATIENTINFO_ResponseRecord>>(Newtonsoft.Json.JavaScriptConvert.SerializeObject(result)), downLoadPath + "/patientinfo.xml");
                 }
 
 

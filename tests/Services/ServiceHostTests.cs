@@ -1,5 +1,7 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
+using System.IO;
 using System.Reflection;
 using System.ServiceModel;
 using BraveTra.Engine;
@@ -91,6 +93,22 @@ namespace BraveTra.Tests.Services
             Assert.Equal("MZ9", service.Sno);
             Assert.Equal(type, service.Type);
             Assert.Equal("赵六", list[0].NAME);
+        }
+
+        [Fact]
+        public void ADownloadedOutpatientsInfoReadsBackAsThePatientInfoRecords()
+        {
+            var download = new DownLoadPatientRecord();
+            typeof(DownLoadPatientRecord).GetField("_globalEntity", BindingFlags.Instance | BindingFlags.NonPublic)
+                .SetValue(download, new PatientEntity { State = "2", HospitalNumber = "MZ9" });
+            string dir = Directory.CreateDirectory(Path.Combine(RuntimeConfig.Dir, "PatientInfo")).FullName;
+            typeof(DownLoadPatientRecord).GetMethod("PatientInfoDataToXML", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(download, new object[] { dir, false });
+
+            // InvitePaging's patient-info thread reads the file with this type.
+            var list = new XmlSerialize().DeserializeToModel<List<In.PROC_OR_GETPATIENTINFO_ResponseRecord>>(dir + "/patientinfo.xml", true);
+            Assert.Equal("MZ9", service.Sno);
+            Assert.Equal("赵*", list[0].NAME);
         }
     }
 }
