@@ -33,12 +33,18 @@ namespace Plugin.BraveTra.PACS
             };
             BeforeBack = (s, arg) =>
             {
+                ImageBoxControl.HideImageWindow();
                 _view.ClearReport();
                 _view.ClearData();
             };
+            // Leaving for another tile closes the exam the same way, so its image window does not
+            // stay over that tile.
+            BeforeLeftView = BeforeBack;
             BeforeReflush = (s, arg) =>
             {
                 _view.LoadCheckData("", "", true);
+                // The refresh disposes the exam page; Init builds it again from the refreshed exams.
+                _view.Init(arg);
                 UIUtils.AlertMsg("医学影像数据刷新成功！", 3000, 0);
             };
             MinWindowEvent = (s, arg) => _view.HideWindow();

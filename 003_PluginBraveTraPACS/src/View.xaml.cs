@@ -46,7 +46,10 @@ namespace Plugin.BraveTra.PACS
         public static StudyReport _sr = null;
 
         public delegate string getImageUrl(string EXAMID);
-        public static event getImageUrl getImgUrl;
+        private static getImageUrl _getImgUrl;
+        // The host adds its handler on every 病历首页 click; only the last one is kept, so an exam's
+        // images are asked for once.
+        public static event getImageUrl getImgUrl { add { _getImgUrl = value; } remove { _getImgUrl -= value; } }
 
 
         public int _LoadCount = 0;
@@ -235,6 +238,12 @@ namespace Plugin.BraveTra.PACS
                             // and AddEnd in the image box.
                             string examGuid = Guid.NewGuid().ToString();
 
+                            // The image window opens beside the exam list, as the host's own
+                            // image views place it, before its files are added.
+                            ImageBoxControl.ShowImageWindow(RuntimeInfo.TopViewW * 2 / 11,
+                                           RuntimeInfo.TopViewH * 13 / 108,
+                                           RuntimeInfo.TopViewW * 9 / 11,
+                                           RuntimeInfo.TopViewH - 5);
                             ImageBoxControl.AddBegin(examGuid, checkID);
 
                             string str = (string)(e.Arguments[3]);
@@ -264,7 +273,14 @@ namespace Plugin.BraveTra.PACS
                                       catch { }
                                       // getImgUrl is a static event supplied by the host; it must
                                       // return a JSON array of image path strings for the exam ID.
-                                      string imageInfo = getImgUrl(checkID);
+                                      // Without it (a patient opened from the patient list) the
+                                      // downloaded files serve the exam.
+                                      if (_getImgUrl == null)
+                                      {
+                                          GetExamImageForImport(examGuid, checkID, modality);
+                                          return;
+                                      }
+                                      string imageInfo = _getImgUrl(checkID);
                                       List<string> listInfo = (List<string>)JavaScriptConvert.DeserializeObject(imageInfo, typeof(List<string>));
                                       foreach (string imgInfo in listInfo)
                                       {
@@ -709,8 +725,38 @@ namespace Plugin.BraveTra.PACS
             return string.Empty;
         }
 
+        /// <summary>
+        /// Returns the islet exams as JSON: offline style from the downloaded Islet\pacsinfo.xml,
+        /// online style from the web service, as the history exams are loaded.
+        /// </summary>
         public string LoadIsletCheckData(string ModalityTypeName = "", string hospitalNumber = "")
         {
+            try
+            {
+                hospitalNumber = string.IsNullOrEmpty(hospitalNumber) ? PatientRuntimeInfo.PEntity.HospitalNumber : hospitalNumber;
+                List<Ser_GetExam.PROC_OR_GETEHRCOMMEXAM_ResponseRecord> list = null;
+                if (!RuntimeInfo.onLineStyle)
+                {
+                    string configLocalIP = PathInfo.OfflineDataPath + @"\PACS\Islet\pacsinfo.xml";
+                    if (File.Exists(configLocalIP))
+                        list = new XmlSerialize().DeserializeToModel<List<Ser_GetExam.PROC_OR_GETEHRCOMMEXAM_ResponseRecord>>(configLocalIP, true);
+                }
+                else
+                    list = new EXAM().GetExamIslet(hospitalNumber);
+                if (list != null && list.Count > 0)
+                {
+                    List<CheckModel> studyData2 = new List<CheckModel>();
+                    foreach (var item in list)
+                    {
+                        FilterModality(ModalityTypeName, studyData2, item);
+                    }
+                    return JavaScriptConvert.SerializeObject(studyData2);
+                }
+            }
+            catch (Exception ex)
+            {
+                _log.Error(ex.Message + ";" + ex.StackTrace);
+            }
             return string.Empty;
         }
         /// <summary>
