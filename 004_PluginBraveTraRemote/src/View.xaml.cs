@@ -195,7 +195,8 @@ namespace Plugin.BraveTra.Remote
                 _webCaseList.Dispose();
                 _webCaseList = null;
             }
-            chosenCaseListjson = "var chosenCase=" + chosenCaseListjson + ";";
+            // The departments chosen in the address list so far go along for 直接创建会诊.
+            chosenCaseListjson = "var chosenCase=" + chosenCaseListjson + ";var chosenDept=" + this.selectedDept + ";";
             // The chosenCase statement is appended straight after data.js with no separator
             // between them.
             string caseData = this.LoadCaseData() + chosenCaseListjson;
@@ -318,8 +319,10 @@ namespace Plugin.BraveTra.Remote
                              }
                              )).Start();
 
-                            // Rewrites the meeting-list data and reloads the page with it.
+                            // Rewrites the meeting-list data and reloads the page with it, and
+                            // shows it again as addCaseOK does (InitCaseWebControl hid it).
                             Btn_MeetingsList_Click(null, null);
+                            _webMeetingList.Visibility = Visibility.Visible;
 
                             _webMeetingList.ExecuteJavascript("refreshDeptList();");
                             UIUtils.AlertMsg("会议室创建成功！", 5000, 0, "", 0, true);
