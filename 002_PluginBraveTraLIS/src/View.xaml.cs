@@ -20,7 +20,10 @@ namespace Plugin.BraveTra.LIS
         /// </summary>
         private WebControl _webCtrlStudyRecord;
         private log4net.ILog _log = log4net.LogManager.GetLogger(typeof(View));
-        private BackModelList _BackMethodList = new BackModelList();
+        /// <summary>
+        /// The chart listeners go on the back list that the host's 返回 runs.
+        /// </summary>
+        private BackModelList _BackMethodList = GlobalVaraManager._BackMethodList;
         public View()
         {
             InitializeComponent();
