@@ -2210,8 +2210,9 @@ namespace SydaRa.UI
         /// <param name="e"></param>
         private void Btn_Refresh_Click(object sender, RoutedEventArgs args)
         {
-            // The page on top of the back stack is the current one; its tile's refresh runs.
-            BackModel current = GlobalVaraManager._BackMethodList.Count > 0 ? GlobalVaraManager._BackMethodList[GlobalVaraManager._BackMethodList.Count - 1] : null;
+            // The tile whose tab is shown is refreshed, not the one on top of the back stack; while
+            // a tab of TopView's own is shown (the history, the settings) no tile is.
+            BaseTile current = GlobalVaraManager._baseTileDic.Values.FirstOrDefault(t => t.ContentTabItem != null && t.ContentTabItem.IsSelected);
             if (current != null && current.BeforeReflush != null) current.BeforeReflush(sender, args);
         }
         /// <summary>
