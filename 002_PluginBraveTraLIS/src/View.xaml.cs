@@ -20,10 +20,7 @@ namespace Plugin.BraveTra.LIS
         /// </summary>
         private WebControl _webCtrlStudyRecord;
         private log4net.ILog _log = log4net.LogManager.GetLogger(typeof(View));
-        /// <summary>
-        /// The chart listeners go on the back list that the host's 返回 runs.
-        /// </summary>
-        private BackModelList _BackMethodList = GlobalVaraManager._BackMethodList;
+        private BackModelList _BackMethodList = new BackModelList();
         public View()
         {
             InitializeComponent();
