@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.IO;
 using System.Reflection;
 using System.ServiceModel;
 using BraveTra.Engine;
@@ -115,6 +116,22 @@ namespace BraveTra.Tests.Services
             Assert.Equal("MZ9", service.Sno);
             Assert.Equal("西药", rows[0].FORDER_CLASS);
             Assert.Equal("阿莫西林", rows[0].FDRUG_NAME);
+        }
+
+        [Fact]
+        public void ADownloadedOutpatientsInfoReadsBackAsThePatientInfoRecords()
+        {
+            var download = new DownLoadPatientRecord();
+            typeof(DownLoadPatientRecord).GetField("_globalEntity", BindingFlags.Instance | BindingFlags.NonPublic)
+                .SetValue(download, new PatientEntity { State = "2", HospitalNumber = "MZ9" });
+            string dir = Directory.CreateDirectory(Path.Combine(RuntimeConfig.Dir, "PatientInfo")).FullName;
+            typeof(DownLoadPatientRecord).GetMethod("PatientInfoDataToXML", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(download, new object[] { dir, false });
+
+            // InvitePaging's patient-info thread reads the file with this type.
+            var list = new XmlSerialize().DeserializeToModel<List<In.PROC_OR_GETPATIENTINFO_ResponseRecord>>(dir + "/patientinfo.xml", true);
+            Assert.Equal("MZ9", service.Sno);
+            Assert.Equal("赵*", list[0].NAME);
         }
     }
 }
