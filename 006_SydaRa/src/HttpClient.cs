@@ -109,6 +109,7 @@ namespace SydaRa {
             req.UserAgent = IEAgent;
             req.Accept = "text/html, application/xhtml+xml, */*";
             req.ContentType = "application/x-www-form-urlencoded";
+            req.CookieContainer = cc;
 
             HttpWebResponse response = (HttpWebResponse)req.GetResponse();
             Stream stream = response.GetResponseStream();

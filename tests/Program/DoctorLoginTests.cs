@@ -16,11 +16,17 @@ namespace BraveTra.Tests.Program
     [Collection("Engine settings")]
     public class DoctorLoginTests : IDisposable
     {
-        class Request { public string Path, Body, Auth; }
+        class Request { public string Path, Body, Auth, Cookie; }
 
         readonly HttpListener server = new HttpListener();
         readonly List<Request> requests = new List<Request>();
         readonly Dictionary<string, string> replies = new Dictionary<string, string>();
+
+        // Mono has no WPF: the captcha's BitmapImage is the one at the end of this file.
+        static DoctorLoginTests()
+        {
+            AppDomain.CurrentDomain.AssemblyResolve += (s, a) => a.Name.StartsWith("PresentationCore,") ? typeof(DoctorLoginTests).Assembly : null;
+        }
 
         public DoctorLoginTests()
         {
@@ -40,11 +46,13 @@ namespace BraveTra.Tests.Program
                     {
                         Path = ctx.Request.Url.AbsolutePath,
                         Body = new StreamReader(ctx.Request.InputStream).ReadToEnd(),
-                        Auth = ctx.Request.Headers["authentication"]
+                        Auth = ctx.Request.Headers["authentication"],
+                        Cookie = ctx.Request.Headers["Cookie"]
                     };
                     lock (requests) requests.Add(r);
                     string answer;
                     if (!replies.TryGetValue(r.Path, out answer)) answer = "{\"code\":\"404\",\"message\":\"no route\"}";
+                    if (r.Path.StartsWith("/captcha/genimage/")) ctx.Response.AppendHeader("Set-Cookie", "JSESSIONID=S-77; Path=/");
                     byte[] b = Encoding.UTF8.GetBytes(answer);
                     ctx.Response.OutputStream.Write(b, 0, b.Length);
                     ctx.Response.Close();
@@ -81,6 +89,17 @@ namespace BraveTra.Tests.Program
             Assert.Equal("tok-42", requests[1].Auth);
             Assert.Equal("", requests[1].Body);
             Assert.Equal("王医生", Doctor.getInstance().doctorName);
+        }
+
+        [Fact]
+        public void TheCaptchaSessionGoesWithTheLogin()
+        {
+            replies["/login/doctor"] = "{\"code\":\"1\",\"message\":\"验证码错误\"}";
+
+            SeltaLix.getInstance().getZhckImage();
+            Doctor.getInstance().login("13800000000", "pw", "ab12");
+
+            Assert.Equal("JSESSIONID=S-77", requests.Find(r => r.Path == "/login/doctor").Cookie);
         }
 
         [Fact]
@@ -126,4 +145,10 @@ namespace BraveTra.Tests.Program
             Assert.Null(SeltaLix.getInstance().getDoctorSche("2026-12-14", "2026-12-27"));
         }
     }
+}
+
+namespace System.Windows.Media.Imaging
+{
+    // Stands in for WPF's BitmapImage under Mono (see DoctorLoginTests): HttpClient.loadImage decodes the captcha into it.
+    public class BitmapImage { public System.IO.Stream StreamSource { get; set; } public void BeginInit() { } public void EndInit() { } }
 }
