@@ -385,9 +385,10 @@ namespace SydaRa.UI
                         }));
 
                     // Tiles that ask for it get a goto-page entry under their TileName; it opens
-                    // the tile as a main-menu click does.
+                    // the tile as a main-menu click does. BridgeConnect keeps the first window's
+                    // entry, so the tile and back button are looked up in the window open now.
                     if (item.IsGotoPage)
-                        BridgeConnect.AddGotoPage(item.TileName, delegate { var eGoto = new RoutedEventArgs(); item.TileClick(null, eGoto); GlobalVaraManager.AddBackModel(item.TileName, eGoto); btn_ChcekBack.Visibility = Visibility.Visible; });
+                        BridgeConnect.AddGotoPage(item.TileName, delegate { var eGoto = new RoutedEventArgs(); GlobalVaraManager._baseTileDic[item.TileName].TileClick(null, eGoto); GlobalVaraManager.AddBackModel(item.TileName, eGoto); getInstance().btn_ChcekBack.Visibility = Visibility.Visible; });
 
                 }
             }
