@@ -381,6 +381,7 @@ namespace SydaRa
             }
         }
         public event ReceiveMsg onReceiveMsg;
+        Thread receiveTh;
         /// <summary>
         /// 开启接收消息线程
         /// </summary>
@@ -389,9 +390,11 @@ namespace SydaRa
             // Messages are polled only when ServerType is "2". Otherwise no thread starts.
             if (AppConfig.ServerType != "2")
                 return;
-            // This local thread is separate from the heartbeat field, so each call starts another
-            // poller.
-            Thread th = new Thread(() =>
+            // One poller per process: a new window starts one only when none is running (errors
+            // can end a poller, see below).
+            if (receiveTh != null && receiveTh.IsAlive)
+                return;
+            Thread th = receiveTh = new Thread(() =>
             {
                 int count = 0;
                 while (true)

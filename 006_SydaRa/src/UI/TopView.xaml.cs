@@ -67,6 +67,11 @@ namespace SydaRa.UI
 
         private Thread updateUserOnlineThread;
 
+        /// <summary>
+        /// This window's Doctor.onReceiveMsg handler; CloseWindow takes it off again.
+        /// </summary>
+        private Doctor.ReceiveMsg receiveMsg;
+
         private List<string> _GroupList = new List<string>();
 
         /// <summary>
@@ -2024,7 +2029,7 @@ namespace SydaRa.UI
                             }));
                         }) { IsBackground = true }.Start();
                     }
-                    Doctor.getInstance().onReceiveMsg += ((fromDoctorName, fromDoctorId, msgId, msg) =>
+                    Doctor.getInstance().onReceiveMsg += receiveMsg = ((fromDoctorName, fromDoctorId, msgId, msg) =>
                     {
                         string action = JsonHelper.readKey(msg, "msgType");
                         string diagnosisId = JsonHelper.readKey(msg, "diagnosisId");
@@ -2559,6 +2564,7 @@ namespace SydaRa.UI
             {
                 _pTopView.Close();
                 _pTopView = null;
+                Doctor.getInstance().onReceiveMsg -= receiveMsg;
                 GlobalVaraManager._BackMethodList.Clear();
                 PatientRuntimeInfo.PEntity = new PatientEntity();
                 GlobalVaraManager._baseTileDic.Clear();
