@@ -64,6 +64,7 @@ namespace SydaRa
                     // later call re-sends this field's value to the client before its request.
                     SeltaLix.getInstance().setAuthentication(authentication);
                     doctorID = ret.data.userId.ToString();
+                    SessionUser.FID = doctorID;
                     // A missing or empty isAuth counts as 0, which is 待审核. Any non-numeric value
                     // throws a FormatException.
                     isAuth = (Common.DoctorAuth)int.Parse(string.IsNullOrEmpty(ret.data.isAuth) ? "0" : ret.data.isAuth);
@@ -106,6 +107,7 @@ namespace SydaRa
                     this.certNo = res.data.certNo;
                     this.departmentName = res.data.departmentName;
                     this.doctorName = res.data.doctorName;
+                    SessionUser.Name = doctorName;
                     this.doctorTile = res.data.doctorTile;
                     this.feature = res.data.feature;
                     this.hospitalName = res.data.hospitalName;

@@ -81,6 +81,7 @@ namespace BraveTra.Tests.Program
             Assert.Equal("ab12", (string)body["captcha"]);
             Assert.Equal("0", ret.code);
             Assert.Equal("42", Doctor.getInstance().doctorID);
+            Assert.Equal("42", SessionUser.FID);
             Assert.Equal(Common.DoctorAuth.审核通过, Doctor.getInstance().isAuth);
             Assert.True(Doctor.getInstance().isCloudHospital);
 
@@ -89,6 +90,7 @@ namespace BraveTra.Tests.Program
             Assert.Equal("tok-42", requests[1].Auth);
             Assert.Equal("", requests[1].Body);
             Assert.Equal("王医生", Doctor.getInstance().doctorName);
+            Assert.Equal("王医生", SessionUser.Name);
         }
 
         [Fact]
