@@ -91,6 +91,9 @@ namespace SydaRa.UI
         /// <param name="e"></param>
         private void Button_LogonOut_Click(object sender, RoutedEventArgs e)
         {
+            // 心跳先停：登出后的心跳若被拒绝，程序会退出
+            Doctor.getInstance().SuspendHeartbeatThread();
+            Doctor.getInstance().logout();
             //返回主界面
             TopView.getInstance().CloseWindow();
             // Logout closes the top view and shows the main window again.

@@ -108,6 +108,9 @@ namespace SydaRa.UI
         //登陆
         private void Button_LogonOut_Click(object sender, RoutedEventArgs e)
         {
+            // 心跳先停：登出后的心跳若被拒绝，程序会退出
+            Doctor.getInstance().SuspendHeartbeatThread();
+            Doctor.getInstance().logout();
             TopView.getInstance(false).CloseWindow();
             MainWindow.getInstance().Visibility = Visibility.Visible;
         }
