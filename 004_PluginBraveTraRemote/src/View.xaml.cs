@@ -581,6 +581,8 @@ namespace Plugin.BraveTra.Remote
             _webMeetingList.Source = new Uri("file:///" + AppDomain.CurrentDomain.BaseDirectory + "/htmlSrc/main/remote/html/meetingList.html");
             this.gridMeetingRoom.Children.Clear();
 
+            // 页面控件是共用的，先从上一个窗口中取下
+            if (_webMeetingList.Parent is Panel) ((Panel)_webMeetingList.Parent).Children.Remove(_webMeetingList);
             this.gridMeetingRoom.Children.Add(_webMeetingList);
             // Matches the control height set in the constructor: screen height minus 80.
             this.gridMeetingRoom.Height = System.Windows.SystemParameters.PrimaryScreenHeight - 80;

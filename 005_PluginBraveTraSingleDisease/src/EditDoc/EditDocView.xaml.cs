@@ -195,6 +195,8 @@ namespace Plugin.BraveTra.SingleDisease.EditDoc
                     }) { IsBackground = true }.Start();
                 }
                 gridMenu.Children.Clear();
+                // 页面控件是共用的，先从上一个窗口中取下
+                if (_webCtrlStudyRecord.Parent is System.Windows.Controls.Panel) ((System.Windows.Controls.Panel)_webCtrlStudyRecord.Parent).Children.Remove(_webCtrlStudyRecord);
                 gridMenu.Children.Add(_webCtrlStudyRecord);
             }
             catch (Exception ex)
