@@ -60,9 +60,12 @@ namespace SydaRa.UI
             if (_webChat.Parent is Panel) ((Panel)_webChat.Parent).Children.Remove(_webChat);
                 grid.Children.Add(_webChat);
                                   
-            _webChat.DocumentReady += (ss, ee) => {
+            Awesomium.Core.UrlEventHandler ready = null;
+            _webChat.DocumentReady += ready = (ss, ee) => {
                 if (ss == null)
                     return;
+                // 只处理这一次加载：控件是共用的，下一次打开会重新挂上
+                _webChat.DocumentReady -= ready;
                 //1、通过咨询单号获取咨询记录
                 var chatO = SeltaLix.getInstance().setAuthentication(Doctor.getInstance().authentication).consultReplyList(DiagnosisId, 0, 1000, 0);
                 //2、把json转成js类型，并绑定
