@@ -15,7 +15,9 @@ namespace SydaRa.UI
         }
         private void certify_assure_Click(object sender, RoutedEventArgs e)
         {
-            Set.PersonalSetting cPersonalSetting = new Set.PersonalSetting();
+            Set.PersonalSetting cPersonalSetting = TopView.getInstance().set_setMenu.pSet;
+            cPersonalSetting.setInfo();
+            TopView.getInstance().ti_SheZhi.IsSelected = true;
             cPersonalSetting.ti_Approve.IsSelected = true;
             this.Close();
         }
