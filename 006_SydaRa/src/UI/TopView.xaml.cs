@@ -594,9 +594,9 @@ namespace SydaRa.UI
         /// <summary>
         /// Drug usage texts from earlier successful saves, at most 12, oldest first. The create
         /// page reads them through GetHistoryUsage, and each successful save writes them to
-        /// HistoryUsage.dat.
+        /// HistoryUsage.dat, which a new view reads back.
         /// </summary>
-        private List<his> HistoryUsage = new List<his>();
+        private List<his> HistoryUsage = File.Exists("HistoryUsage.dat") ? (List<his>)Newtonsoft.Json.JavaScriptConvert.DeserializeObject(File.ReadAllText("HistoryUsage.dat"), typeof(List<his>)) : new List<his>();
         /// <summary>
         /// Equality compares Usage only, so List.Contains treats two entries with the same text as
         /// duplicates.
