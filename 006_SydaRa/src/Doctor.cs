@@ -64,6 +64,7 @@ namespace SydaRa
                     // later call re-sends this field's value to the client before its request.
                     SeltaLix.getInstance().setAuthentication(authentication);
                     doctorID = ret.data.userId.ToString();
+                    SessionUser.FID = doctorID;
                     // A missing or empty isAuth counts as 0, which is 待审核. Any non-numeric value
                     // throws a FormatException.
                     isAuth = (Common.DoctorAuth)int.Parse(string.IsNullOrEmpty(ret.data.isAuth) ? "0" : ret.data.isAuth);
@@ -106,6 +107,7 @@ namespace SydaRa
                     this.certNo = res.data.certNo;
                     this.departmentName = res.data.departmentName;
                     this.doctorName = res.data.doctorName;
+                    SessionUser.Name = doctorName;
                     this.doctorTile = res.data.doctorTile;
                     this.feature = res.data.feature;
                     this.hospitalName = res.data.hospitalName;
@@ -381,6 +383,7 @@ namespace SydaRa
             }
         }
         public event ReceiveMsg onReceiveMsg;
+        Thread receiveTh;
         /// <summary>
         /// 开启接收消息线程
         /// </summary>
@@ -389,9 +392,11 @@ namespace SydaRa
             // Messages are polled only when ServerType is "2". Otherwise no thread starts.
             if (AppConfig.ServerType != "2")
                 return;
-            // This local thread is separate from the heartbeat field, so each call starts another
-            // poller.
-            Thread th = new Thread(() =>
+            // One poller per process: a new window starts one only when none is running (errors
+            // can end a poller, see below).
+            if (receiveTh != null && receiveTh.IsAlive)
+                return;
+            Thread th = receiveTh = new Thread(() =>
             {
                 int count = 0;
                 while (true)

@@ -67,6 +67,11 @@ namespace SydaRa.UI
 
         private Thread updateUserOnlineThread;
 
+        /// <summary>
+        /// This window's Doctor.onReceiveMsg handler; CloseWindow takes it off again.
+        /// </summary>
+        private Doctor.ReceiveMsg receiveMsg;
+
         private List<string> _GroupList = new List<string>();
 
         /// <summary>
@@ -385,9 +390,10 @@ namespace SydaRa.UI
                         }));
 
                     // Tiles that ask for it get a goto-page entry under their TileName; it opens
-                    // the tile as a main-menu click does.
+                    // the tile as a main-menu click does. BridgeConnect keeps the first window's
+                    // entry, so the tile and back button are looked up in the window open now.
                     if (item.IsGotoPage)
-                        BridgeConnect.AddGotoPage(item.TileName, delegate { var eGoto = new RoutedEventArgs(); item.TileClick(null, eGoto); GlobalVaraManager.AddBackModel(item.TileName, eGoto); btn_ChcekBack.Visibility = Visibility.Visible; });
+                        BridgeConnect.AddGotoPage(item.TileName, delegate { var eGoto = new RoutedEventArgs(); GlobalVaraManager._baseTileDic[item.TileName].TileClick(null, eGoto); GlobalVaraManager.AddBackModel(item.TileName, eGoto); getInstance().btn_ChcekBack.Visibility = Visibility.Visible; });
 
                 }
             }
@@ -588,9 +594,9 @@ namespace SydaRa.UI
         /// <summary>
         /// Drug usage texts from earlier successful saves, at most 12, oldest first. The create
         /// page reads them through GetHistoryUsage, and each successful save writes them to
-        /// HistoryUsage.dat.
+        /// HistoryUsage.dat, which a new view reads back.
         /// </summary>
-        private List<his> HistoryUsage = new List<his>();
+        private List<his> HistoryUsage = File.Exists("HistoryUsage.dat") ? (List<his>)Newtonsoft.Json.JavaScriptConvert.DeserializeObject(File.ReadAllText("HistoryUsage.dat"), typeof(List<his>)) : new List<his>();
         /// <summary>
         /// Equality compares Usage only, so List.Contains treats two entries with the same text as
         /// duplicates.
@@ -2023,7 +2029,7 @@ namespace SydaRa.UI
                             }));
                         }) { IsBackground = true }.Start();
                     }
-                    Doctor.getInstance().onReceiveMsg += ((fromDoctorName, fromDoctorId, msgId, msg) =>
+                    Doctor.getInstance().onReceiveMsg += receiveMsg = ((fromDoctorName, fromDoctorId, msgId, msg) =>
                     {
                         string action = JsonHelper.readKey(msg, "msgType");
                         string diagnosisId = JsonHelper.readKey(msg, "diagnosisId");
@@ -2559,6 +2565,7 @@ namespace SydaRa.UI
             {
                 _pTopView.Close();
                 _pTopView = null;
+                Doctor.getInstance().onReceiveMsg -= receiveMsg;
                 GlobalVaraManager._BackMethodList.Clear();
                 PatientRuntimeInfo.PEntity = new PatientEntity();
                 GlobalVaraManager._baseTileDic.Clear();
