@@ -2566,6 +2566,9 @@ namespace SydaRa.UI
                 _pTopView.Close();
                 _pTopView = null;
                 Doctor.getInstance().onReceiveMsg -= receiveMsg;
+                // The next window adds its own image and lecture-upload handlers.
+                Win32Api.onReciveMsg -= LookImage;
+                EditDocView.OnSaveLecture = null;
                 GlobalVaraManager._BackMethodList.Clear();
                 PatientRuntimeInfo.PEntity = new PatientEntity();
                 GlobalVaraManager._baseTileDic.Clear();
