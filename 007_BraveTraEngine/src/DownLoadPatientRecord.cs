@@ -371,7 +371,7 @@ namespace BraveTra.Engine
                 }
                 return;
             }
-            // A failure in history images is only logged, so previous exams cannot stop the
+            // A failure in history or islet images is only logged, so those exams cannot stop the
             // current download.
             try
             {
@@ -382,6 +382,7 @@ namespace BraveTra.Engine
                     sType = "2001";
                 }
                 PACSDownload_History(entity.FID, _downFilePath, sType);
+                PACSDownload_Islet(entity.FID, _downFilePath);
             }
             catch (Exception ex)
             {
