@@ -8,7 +8,6 @@ using Xunit;
 
 namespace BraveTra.Tests.Engine
 {
-    [Collection("Engine settings")]
     public class HttpQueryTests
     {
         /// <summary>Answers GetUsers with two departments, anything else with "METHOD path body".</summary>

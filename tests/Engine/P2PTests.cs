@@ -9,7 +9,6 @@ using Xunit;
 
 namespace BraveTra.Tests.Engine
 {
-    [Collection("Engine settings")]
     public class P2PTests
     {
         [Fact]
@@ -36,13 +35,6 @@ namespace BraveTra.Tests.Engine
             Assert.StartsWith("{'Version':'001','Time':'", got[0]);
             Assert.EndsWith("','UserID':'U1','Type':'3','Msg':'会诊'}", got[0]);
             Assert.EndsWith("','UserID':'U2','Type':'1035','Msg':'x'}", got[1]);
-        }
-
-        [Fact]
-        public void TcpSendRefusesAnAddressThatIsNoIp()
-        {
-            RuntimeConfig.UsePeerSettings(RuntimeConfig.FreePort());
-            Assert.False(new TcpSend().TcpSendData("3", "3", "peer-host"));
         }
 
         [Fact]

@@ -3,14 +3,9 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using BraveTra.Engine;
-using Xunit;
 
 namespace BraveTra.Tests.Engine
 {
-    /// <summary>Tests that change the engine's static settings run one after another.</summary>
-    [CollectionDefinition("Engine settings")]
-    public class EngineSettingsCollection { }
-
     /// <summary>Writes RuntimeConfig/*.xml into a temp folder and points Setting at them.</summary>
     static class RuntimeConfig
     {

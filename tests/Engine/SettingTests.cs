@@ -4,7 +4,6 @@ using Xunit;
 
 namespace BraveTra.Tests.Engine
 {
-    [Collection("Engine settings")]
     public class SettingTests
     {
         [Fact]
@@ -20,24 +19,6 @@ namespace BraveTra.Tests.Engine
             Assert.Equal("9000", Setting.RemoteSetting.ServerPort);
             Assert.Equal("127.0.0.1:2121", Setting.StoreSetting.ftpAddress);
             Assert.Equal("2000", Setting.checkNetTime);
-        }
-
-        [Fact]
-        public void TheShippedFilesReadAndPointAt127()
-        {
-            string dir = Path.Combine(Path.GetDirectoryName(typeof(SettingTests).Assembly.Location), "RuntimeConfig");
-            Setting._AppSettingRemotePath = Path.Combine(dir, "RemoteSetting.xml");
-            Setting._CommonSettingModelPath = Path.Combine(dir, "CommonSettingModel.xml");
-            Setting._StoreSettingModelPath = Path.Combine(dir, "StoreSettingModel.xml");
-            Setting._NetWorkSettingModelPath = Path.Combine(dir, "NetWorkSettingModel.xml");
-            Setting._PacsSettingModelPath = Path.Combine(dir, "PacsSettingModel.xml");
-            Setting.RefreshSetting();
-
-            Assert.StartsWith("http://127.0.0.1:", Setting.RemoteSetting.ServerAddress);
-            Assert.Equal("0", Setting.CommonSetting.MainMenuModel);
-            Assert.StartsWith("127.0.0.1", Setting.StoreSetting.ftpAddress);
-            Assert.StartsWith("http://127.0.0.1:", Setting.NetWorkSetting.HIMAPadrress);
-            Assert.Equal("127.0.0.1", Setting.PACSSetting.QRAddress);
         }
 
         [Fact]

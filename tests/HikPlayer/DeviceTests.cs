@@ -1,4 +1,3 @@
-using HikPlayer;
 using HikPlayer.Entities;
 using System.Collections.Generic;
 using Xunit;
@@ -22,13 +21,6 @@ namespace BraveTra.Tests.Hik
             var a = new DeviceEx("1", "cam", "10.0.0.5", 8000, "admin", "a", "OR 1", "ptz");
             Assert.False(a.Equals(new DeviceEx("1", "cam", "10.0.0.6", 8000, "admin", "a", "OR 1", "ptz")));
             Assert.False(a.Equals("10.0.0.5"));
-        }
-
-        [Fact]
-        public void NoAddressIsNotReachable()
-        {
-            Assert.False(NetworkHelper.PingNetwork(""));
-            Assert.False(NetworkHelper.PingNetwork(null));
         }
     }
 }

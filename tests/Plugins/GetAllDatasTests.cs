@@ -6,7 +6,6 @@ using Xunit;
 
 namespace BraveTra.Tests.Plugins
 {
-    [Collection("Plugin data")]
     public class GetAllDatasTests
     {
         private static readonly string Script = AppDomain.CurrentDomain.BaseDirectory + "htmlSrc/main/singerDesease/EditDoc/Scripts/alldata.js";

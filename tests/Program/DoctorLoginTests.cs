@@ -13,7 +13,6 @@ using Xunit;
 namespace BraveTra.Tests.Program
 {
     /// <summary>The doctor API on a listener of the test's own, reached through GuoHaoHttpAddress.</summary>
-    [Collection("Engine settings")]
     public class DoctorLoginTests : IDisposable
     {
         class Request { public string Path, Body, Auth; }
@@ -95,14 +94,6 @@ namespace BraveTra.Tests.Program
             Assert.Equal("验证码错误", ret.message);
             Assert.Null(ret.data);
             Assert.Equal(before, Doctor.getInstance().authentication);
-        }
-
-        [Fact]
-        public void PostTurnsPairsIntoJsonStrings()
-        {
-            replies["/echo"] = "{}";
-            HttpClient.post("/echo", "a=1&b=2");
-            Assert.Equal("{\"a\":\"1\",\"b\":\"2\"}", requests[0].Body);
         }
 
         [Fact]

@@ -8,7 +8,6 @@ using Xunit;
 
 namespace BraveTra.Tests.Services
 {
-    [Collection("Engine settings")]
     public class FramerLISDataTests
     {
         /// <summary>Sets appSettings LISJSValue in the loaded configuration (Mono's ClientConfigurationSystem) and flags one result.</summary>

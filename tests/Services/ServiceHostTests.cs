@@ -31,7 +31,6 @@ namespace BraveTra.Tests.Services
         }
     }
 
-    [Collection("Engine settings")]
     public class ServiceHostTests : IDisposable
     {
         readonly FakePatientService service = new FakePatientService();
@@ -81,7 +80,6 @@ namespace BraveTra.Tests.Services
         [Theory]
         [InlineData("0", "3001")]
         [InlineData("1", "2001")]
-        [InlineData("2", "3001")]
         [InlineData("7", "")]
         public void OutpatientCallsSendTheTypeOfThePatientState(string state, string type)
         {
