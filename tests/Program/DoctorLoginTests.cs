@@ -13,7 +13,7 @@ using Xunit;
 namespace BraveTra.Tests.Program
 {
     /// <summary>The doctor API on a listener of the test's own, reached through GuoHaoHttpAddress.</summary>
-    public class DoctorLoginTests : IDisposable
+    public partial class DoctorLoginTests : IDisposable
     {
         class Request { public string Path, Body, Auth; }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.IO;
 using System.Reflection;
 using System.ServiceModel;
 using BraveTra.Engine;
@@ -7,13 +8,14 @@ using BraveTra.Engine.WebService.Out;
 using BraveTra.Tests.Engine;
 using In = BraveTra.Engine.Ser_GetPatientInfo;
 using Out = BraveTra.Engine.Ser_PatientInfo_OUT;
+using Exam = BraveTra.Engine.Ser_GetExam;
 using Xunit;
 
 namespace BraveTra.Tests.Services
 {
     /// <summary>A HIS web service on 127.0.0.1 implementing the project's own contracts.</summary>
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
-    public class FakePatientService : In.PROC_OR_GETPATIENTINFO, Out.PROC_OR_GETPATIENTINFO_OUT
+    public class FakePatientService : In.PROC_OR_GETPATIENTINFO, Out.PROC_OR_GETPATIENTINFO_OUT, Exam.PROC_OR_GETEHRCOMMEXAM
     {
         public string Sno, Type;
 
@@ -28,6 +30,14 @@ namespace BraveTra.Tests.Services
             Sno = request.request[0].FACT_SNO;
             Type = request.request[0].TYPE;
             return new Out.PROC_OR_GETPATIENTINFO_OUT_Response(new[] { new Out.PROC_OR_GETPATIENTINFO_OUT_ResponseRecord { NAME = "赵六" } });
+        }
+
+        public Exam.PROC_OR_GETEHRCOMMEXAM_Response PROC_OR_GETEHRCOMMEXAM(Exam.PROC_OR_GETEHRCOMMEXAM_Request request)
+        {
+            Sno = request.request[0].FACTSNO;
+            return new Exam.PROC_OR_GETEHRCOMMEXAM_Response(new[] {
+                new Exam.PROC_OR_GETEHRCOMMEXAM_ResponseRecord { FEXAMID = "CT001", FEXAM_MODALITY = "CT" },
+                new Exam.PROC_OR_GETEHRCOMMEXAM_ResponseRecord { FEXAMID = "DR002", FEXAM_MODALITY = "DR" } });
         }
     }
 
@@ -45,10 +55,12 @@ namespace BraveTra.Tests.Services
             host = new ServiceHost(service, new Uri(baseAddress));
             host.AddServiceEndpoint(typeof(In.PROC_OR_GETPATIENTINFO), new BasicHttpBinding(), "PROC_OR_GETPATIENTINFO/");
             host.AddServiceEndpoint(typeof(Out.PROC_OR_GETPATIENTINFO_OUT), new BasicHttpBinding(), "PROC_OR_GETPATIENTINFO_OUT/");
+            host.AddServiceEndpoint(typeof(Exam.PROC_OR_GETEHRCOMMEXAM), new BasicHttpBinding(), "PROC_OR_GETEHRCOMMEXAM/");
             host.Open();
             // Mono's metadata fetch does not work, so the channels go into CreateWebService's cache directly.
             Cache<In.PROC_OR_GETPATIENTINFO>(baseAddress, "PROC_OR_GETPATIENTINFO");
             Cache<Out.PROC_OR_GETPATIENTINFO_OUT>(baseAddress, "PROC_OR_GETPATIENTINFO_OUT");
+            Cache<Exam.PROC_OR_GETEHRCOMMEXAM>(baseAddress, "PROC_OR_GETEHRCOMMEXAM");
         }
 
         static readonly Hashtable cache = (Hashtable)typeof(Commonality).GetField("_wsDic", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
@@ -89,6 +101,21 @@ namespace BraveTra.Tests.Services
             Assert.Equal("MZ9", service.Sno);
             Assert.Equal(type, service.Type);
             Assert.Equal("赵六", list[0].NAME);
+        }
+
+        [Fact]
+        public void ThePacsExamListIsAskedForByHospitalNumberAndKeptForOfflineUse()
+        {
+            // As the PACS view's refresh calls it: an inpatient's exams, saved where the view reads them offline.
+            PatientRuntimeInfo.PEntity = new PatientEntity { State = "0" };
+            string file = Path.Combine(RuntimeConfig.Dir, "PACS", "pacsinfo.xml");
+
+            var exams = new EXAM().GetCommEXAM("ZY001", file, true);
+
+            Assert.Equal("ZY001", service.Sno);
+            Assert.Equal(2, exams.response.Length);
+            Assert.Equal("CT", exams.response[0].FEXAM_MODALITY);
+            Assert.Equal("DR002", new XmlSerialize().DeserializeToModel<Exam.PROC_OR_GETEHRCOMMEXAM_Response>(file, true).response[1].FEXAMID);
         }
     }
 }
