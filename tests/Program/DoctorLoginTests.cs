@@ -13,8 +13,7 @@ using Xunit;
 namespace BraveTra.Tests.Program
 {
     /// <summary>The doctor API on a listener of the test's own, reached through GuoHaoHttpAddress.</summary>
-    [Collection("Engine settings")]
-    public class DoctorLoginTests : IDisposable
+    public partial class DoctorLoginTests : IDisposable
     {
         class Request { public string Path, Body, Auth, Cookie; }
 
@@ -116,14 +115,6 @@ namespace BraveTra.Tests.Program
             Assert.Equal("验证码错误", ret.message);
             Assert.Null(ret.data);
             Assert.Equal(before, Doctor.getInstance().authentication);
-        }
-
-        [Fact]
-        public void PostTurnsPairsIntoJsonStrings()
-        {
-            replies["/echo"] = "{}";
-            HttpClient.post("/echo", "a=1&b=2");
-            Assert.Equal("{\"a\":\"1\",\"b\":\"2\"}", requests[0].Body);
         }
 
         [Fact]

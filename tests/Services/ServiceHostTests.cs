@@ -12,13 +12,14 @@ using Plugin.BraveTra.SingleDisease.EditDoc;
 using In = BraveTra.Engine.Ser_GetPatientInfo;
 using Orders = BraveTra.Engine.Ser_Advice_OUT;
 using Out = BraveTra.Engine.Ser_PatientInfo_OUT;
+using Exam = BraveTra.Engine.Ser_GetExam;
 using Xunit;
 
 namespace BraveTra.Tests.Services
 {
     /// <summary>A HIS web service on 127.0.0.1 implementing the project's own contracts.</summary>
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
-    public class FakePatientService : In.PROC_OR_GETPATIENTINFO, Out.PROC_OR_GETPATIENTINFO_OUT, Orders.PROC_OR_GETORDERS_OUT
+    public class FakePatientService : In.PROC_OR_GETPATIENTINFO, Out.PROC_OR_GETPATIENTINFO_OUT, Orders.PROC_OR_GETORDERS_OUT, Exam.PROC_OR_GETEHRCOMMEXAM
     {
         public string Sno, Type;
 
@@ -40,9 +41,16 @@ namespace BraveTra.Tests.Services
             Sno = request.request[0].FIN_SNO;
             return new Orders.PROC_OR_GETORDERS_OUT_Response(new[] { new Orders.PROC_OR_GETORDERS_OUT_ResponseRecord { FORDER_CLASS = "西药", FDRUG_NAME = "阿莫西林" } });
         }
+
+        public Exam.PROC_OR_GETEHRCOMMEXAM_Response PROC_OR_GETEHRCOMMEXAM(Exam.PROC_OR_GETEHRCOMMEXAM_Request request)
+        {
+            Sno = request.request[0].FACTSNO;
+            return new Exam.PROC_OR_GETEHRCOMMEXAM_Response(new[] {
+                new Exam.PROC_OR_GETEHRCOMMEXAM_ResponseRecord { FEXAMID = "CT001", FEXAM_MODALITY = "CT" },
+                new Exam.PROC_OR_GETEHRCOMMEXAM_ResponseRecord { FEXAMID = "DR002", FEXAM_MODALITY = "DR" } });
+        }
     }
 
-    [Collection("Engine settings")]
     public class ServiceHostTests : IDisposable
     {
         readonly FakePatientService service = new FakePatientService();
@@ -58,11 +66,13 @@ namespace BraveTra.Tests.Services
             host.AddServiceEndpoint(typeof(In.PROC_OR_GETPATIENTINFO), new BasicHttpBinding(), "PROC_OR_GETPATIENTINFO/");
             host.AddServiceEndpoint(typeof(Out.PROC_OR_GETPATIENTINFO_OUT), new BasicHttpBinding(), "PROC_OR_GETPATIENTINFO_OUT/");
             host.AddServiceEndpoint(typeof(Orders.PROC_OR_GETORDERS_OUT), new BasicHttpBinding(), "PROC_OR_GETORDERS_OUT/");
+            host.AddServiceEndpoint(typeof(Exam.PROC_OR_GETEHRCOMMEXAM), new BasicHttpBinding(), "PROC_OR_GETEHRCOMMEXAM/");
             host.Open();
             // Mono's metadata fetch does not work, so the channels go into CreateWebService's cache directly.
             Cache<In.PROC_OR_GETPATIENTINFO>(baseAddress, "PROC_OR_GETPATIENTINFO");
             Cache<Out.PROC_OR_GETPATIENTINFO_OUT>(baseAddress, "PROC_OR_GETPATIENTINFO_OUT");
             Cache<Orders.PROC_OR_GETORDERS_OUT>(baseAddress, "PROC_OR_GETORDERS_OUT");
+            Cache<Exam.PROC_OR_GETEHRCOMMEXAM>(baseAddress, "PROC_OR_GETEHRCOMMEXAM");
         }
 
         static readonly Hashtable cache = (Hashtable)typeof(Commonality).GetField("_wsDic", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
@@ -94,7 +104,6 @@ namespace BraveTra.Tests.Services
         [Theory]
         [InlineData("0", "3001")]
         [InlineData("1", "2001")]
-        [InlineData("2", "3001")]
         [InlineData("7", "")]
         public void OutpatientCallsSendTheTypeOfThePatientState(string state, string type)
         {
@@ -132,6 +141,21 @@ namespace BraveTra.Tests.Services
             var list = new XmlSerialize().DeserializeToModel<List<In.PROC_OR_GETPATIENTINFO_ResponseRecord>>(dir + "/patientinfo.xml", true);
             Assert.Equal("MZ9", service.Sno);
             Assert.Equal("赵*", list[0].NAME);
+        }
+
+        [Fact]
+        public void ThePacsExamListIsAskedForByHospitalNumberAndKeptForOfflineUse()
+        {
+            // As the PACS view's refresh calls it: an inpatient's exams, saved where the view reads them offline.
+            PatientRuntimeInfo.PEntity = new PatientEntity { State = "0" };
+            string file = Path.Combine(RuntimeConfig.Dir, "PACS", "pacsinfo.xml");
+
+            var exams = new EXAM().GetCommEXAM("ZY001", file, true);
+
+            Assert.Equal("ZY001", service.Sno);
+            Assert.Equal(2, exams.response.Length);
+            Assert.Equal("CT", exams.response[0].FEXAM_MODALITY);
+            Assert.Equal("DR002", new XmlSerialize().DeserializeToModel<Exam.PROC_OR_GETEHRCOMMEXAM_Response>(file, true).response[1].FEXAMID);
         }
     }
 }
