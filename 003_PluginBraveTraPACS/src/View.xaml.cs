@@ -406,12 +406,18 @@ namespace Plugin.BraveTra.PACS
                 string filePath = PathInfo.OfflineDataPath + @"\PACS\" + checkID;
                 string returnPath = PathInfo.OfflineDataPath + @"\PACS\return_" + checkID + ".txt";
                 string historyFile = PathInfo.OfflineDataPath + @"\PACS\History\return_" + checkID + ".txt";
+                string isletFile = PathInfo.OfflineDataPath + @"\PACS\Islet\return_" + checkID + ".txt";
                 // A return file in the History folder takes precedence, and both the base folder
-                // and the list file switch to History.
+                // and the list file switch to History; an islet exam's (其他检查) switch to Islet.
                 if (File.Exists(historyFile))
                 {
                     filePath = PathInfo.OfflineDataPath + @"\PACS\History\" + checkID;
                     returnPath = historyFile;
+                }
+                else if (File.Exists(isletFile))
+                {
+                    filePath = PathInfo.OfflineDataPath + @"\PACS\Islet\" + checkID;
+                    returnPath = isletFile;
                 }
                 if (File.Exists(returnPath))
                 {

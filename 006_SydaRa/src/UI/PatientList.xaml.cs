@@ -94,6 +94,7 @@ namespace SydaRa.UI
                     // Clearing runs on a background thread, so the menu switch below does not wait
                     // for the tiles' PatientChange handlers.
                     PatientChangeClear(sender, null);
+                    Plugin.BraveTra.PACS.View.getImgUrl -= TopView.consultImgUrl;
                     RoutedEventArgs clickEvt = new RoutedEventArgs(ButtonBase.ClickEvent);
                     GlobalVaraManager._baseTileDic["MainMenu"].TileClick(null, clickEvt);
                     GlobalVaraManager.AddBackModel("MainMenu", clickEvt);

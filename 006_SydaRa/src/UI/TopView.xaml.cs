@@ -57,6 +57,10 @@ namespace SydaRa.UI
 
         private static string crrentVcrid;
 
+        // 病历首页's image handler for the PACS View; opening a patient from the patient list
+        // takes it off, so that patient's images are read from its downloaded files.
+        public static Plugin.BraveTra.PACS.View.getImageUrl consultImgUrl;
+
         private static string crrentQyWay;
 
         private static string crrentQyDrugstoreid;
@@ -3009,7 +3013,7 @@ namespace SydaRa.UI
                 if (GlobalVaraManager._BackMethodList.Count == 0 || GlobalVaraManager._BackMethodList[GlobalVaraManager._BackMethodList.Count - 1].Name != "gotoDetail")
                     GlobalVaraManager._BackMethodList.Add(new BackModel() { Name = "gotoDetail" });
 
-                Plugin.BraveTra.PACS.View.getImgUrl += (s) =>
+                Plugin.BraveTra.PACS.View.getImgUrl += consultImgUrl = (s) =>
                     {
                         return ObvoTec.getPASInfo(Doctor.getInstance().doctorID, RuntimeInfo.nMpi, RuntimeInfo.nehrid, crrentVcrid, s);
                     };
