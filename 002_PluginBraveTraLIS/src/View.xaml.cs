@@ -51,13 +51,17 @@ namespace Plugin.BraveTra.LIS
                 gridTest.Children.Clear();
                 gridTest.Children.Add(_webCtrlStudyRecord);
                 //加载法え后调用网页中方法赋值
-                _webCtrlStudyRecord.Loaded += (s, args) =>
+                UrlEventHandler onDataReady = null;
+                onDataReady = (s, args) =>
                 {
+                    var ctrl = (WebControl)s;
+                    ctrl.DocumentReady -= onDataReady;
                     _log.Debug(jsonData);
-                    // The data string is script that defines the page globals. It runs when the
-                    // control raises Loaded.
-                    _webCtrlStudyRecord.ExecuteJavascript(jsonData);
+                    // The data string is script that defines the page globals. It runs once when
+                    // the control raises DocumentReady.
+                    ctrl.ExecuteJavascript(jsonData);
                 };
+                _webCtrlStudyRecord.DocumentReady += onDataReady;
                 // The bridge to the page is set up on DocumentReady, and the handler removes
                 // itself so the bindings are made once per subscription.
                 _webCtrlStudyRecord.DocumentReady += InitStudyRecordWebControlOnDocumentReady;

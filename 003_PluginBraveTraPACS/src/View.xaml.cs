@@ -475,7 +475,6 @@ namespace Plugin.BraveTra.PACS
                 {
                     if (isDownload)
                     {
-                        string examGuid = Guid.NewGuid().ToString();
                         string studyUid = string.Empty;
                         if (status == 2)
                         {
