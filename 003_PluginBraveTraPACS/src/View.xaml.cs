@@ -478,7 +478,7 @@ namespace Plugin.BraveTra.PACS
                         string studyUid = string.Empty;
                         if (status == 2)
                         {
-                            ImageBoxControl.SetQRParam(examGuid, (Setting.PACSSetting.QRAddress),
+                            ImageBoxControl.SetQRParam(taskGuid, (Setting.PACSSetting.QRAddress),
                                                                         Convert.ToInt32(Setting.PACSSetting.QRMode),
                                                                         Convert.ToInt32(Setting.PACSSetting.QELevel));
                             studyUid = string.Format(@"{0}", record[0].FEXAM_STUDYUID);
@@ -501,8 +501,8 @@ namespace Plugin.BraveTra.PACS
                                 return;
                             }
                         }
-                        // The download task is queued under taskGuid even in the status-2 path,
-                        // where the Q/R parameters were set under the new examGuid.
+                        // The download task is queued under taskGuid, the same key under which
+                        // the Q/R parameters were set in both paths.
                         ImageBoxControl.AddDownloadTask(taskGuid, studyUid);
                     }
                     else
