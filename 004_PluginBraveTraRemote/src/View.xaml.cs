@@ -178,7 +178,8 @@ namespace Plugin.BraveTra.Remote
                         // Serializing the string yields a JS string literal, e.g. [{"id":1}] is
                         // passed as "[{\"id\":1}]", so the page receives text and must parse it
                         // itself.
-                        _webMeetingList.ExecuteJavascript("refreshDeptList(" + JavaScriptConvert.SerializeObject(sSelectedDept) + ");");
+                        if (_webMeetingList != null)
+                            _webMeetingList.ExecuteJavascript("refreshDeptList(" + JavaScriptConvert.SerializeObject(sSelectedDept) + ");");
                     }
                 });
             }
@@ -391,6 +392,7 @@ namespace Plugin.BraveTra.Remote
 
         public void initTableCtr()
         {
+            tbc_Disease.Items.Clear();
             if (this.entityList != null)
             {
                 foreach (PatientEntity item in this.entityList)
@@ -589,6 +591,7 @@ namespace Plugin.BraveTra.Remote
             this.gridMeetingRoom.Children.Add(_webMeetingList);
             // Matches the control height set in the constructor: screen height minus 80.
             this.gridMeetingRoom.Height = System.Windows.SystemParameters.PrimaryScreenHeight - 80;
+            _webMeetingList.DocumentReady -= new UrlEventHandler(InitWebControlOnDocumentReady);
             _webMeetingList.DocumentReady += new UrlEventHandler(InitWebControlOnDocumentReady);
         }
 
