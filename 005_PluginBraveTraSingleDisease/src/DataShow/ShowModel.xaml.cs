@@ -85,9 +85,9 @@ namespace Plugin.BraveTra.SingleDisease.DataShow
                 bool yz_init = new parseAdvice(_strFID,_ModuleList).parse();
 
 
-                // Reduces to (all four of yz, xml, bl, jy true) and ws false; only then does it
-                // alert and return. Any other mix of results goes on to show the page.
-                if (!(!(yz_init && xml_init && bl_init && jy_init) || ws_init))
+                // Alerts and returns unless all four of yz, xml, bl, jy are true; the imaging
+                // result does not hold back the page.
+                if (!(yz_init && xml_init && bl_init && jy_init))
                 {
                     UIUtils.AlertMsg("数据正在处理中，请稍候！");
                     return;
@@ -118,8 +118,9 @@ namespace Plugin.BraveTra.SingleDisease.DataShow
             catch (System.Exception exc)
             {
                 _log.Error(exc.Message + "\r\n" + exc.StackTrace);
+                return;
             }
-            // Runs after the catch, so if the control was never created this throws; a reload can
+            // Runs only when the try completed, so the control exists here; a reload can
             // attach the handler again before the old one fires, but the handler detaches itself
             // after one call.
             _webCtrlStudyRecord.DocumentReady += InitStudyRecordWebControlOnDocumentReady;
