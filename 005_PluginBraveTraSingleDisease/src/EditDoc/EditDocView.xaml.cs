@@ -659,11 +659,10 @@ namespace Plugin.BraveTra.SingleDisease.EditDoc
                 {
                     if (isDownload)
                     {
-                        string tGuid = Guid.NewGuid().ToString();
                         string studyUID = String.Empty;
                         if (status == 2)
                         {
-                            ImageBoxControl.SetQRParam(tGuid, PACSSetting.QRAddress, Convert.ToInt32(PACSSetting.QRMode), Convert.ToInt32(PACSSetting.QELevel));
+                            ImageBoxControl.SetQRParam(taskGuid, PACSSetting.QRAddress, Convert.ToInt32(PACSSetting.QRMode), Convert.ToInt32(PACSSetting.QELevel));
                             studyUID = string.Format("{0}", record[0].FEXAM_STUDYUID);
                         }
                         else
