@@ -316,7 +316,7 @@ namespace SydaRa
                 th.IsBackground = true;
                 th.Start();
             }
-            else
+            else if ((th.ThreadState & (ThreadState.Suspended | ThreadState.SuspendRequested)) != 0)
                 th.Resume();
         }
 
@@ -404,6 +404,7 @@ namespace SydaRa
                     try
                     {
                         var ret = SeltaLix.getInstance().setAuthentication(authentication).receiveMsgFromOther();
+                        count = 0;
                         if (ret != null && ret.Count > 0)
                         {
                             foreach (var item in ret)
@@ -419,8 +420,8 @@ namespace SydaRa
                     {
                         BraveTra.Engine.UIUtils.AlertMsg(e.Message, 3000, 0, "", 0, true);
                         log4net.LogManager.GetLogger(ToString()).Error(e.Message + e.StackTrace);
-                        // The failure count is never reset after a success. The seventh error in
-                        // total ends polling for good.
+                        // The failure count is reset after each success. Six errors in a row
+                        // end polling for good.
                         count++;
                         if (count > 5)
                         {
