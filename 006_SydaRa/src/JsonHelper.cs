@@ -40,7 +40,7 @@ namespace SydaRa {
 
             jsonObject.TryGetValue(key, out value);
             if(value != null)
-                return "{\"" + value.Parent.ToString().Trim(new char[] { '"' }) + "}";
+                return "{\"" + value.Parent.ToString().TrimStart(new char[] { '"' }) + "}";
             return null;
         }
 
