@@ -106,7 +106,7 @@ namespace SydaRa
             {
                 // The authorization code in the reply is not stored here. The caller must pass it
                 // to setAuthentication before any method that checks isLogin.
-                String returnStr = HttpClient.post("/login/doctor", "loginId=" + phone + "&password=" + pwd + "&captcha=" + zhck);
+                String returnStr = HttpClient.post("/login/doctor", "", new Dictionary<string, string> { { "loginId", phone }, { "password", pwd }, { "captcha", zhck } });
                 ReturnJson.Login loginReturn = (ReturnJson.Login)JavaScriptConvert.DeserializeObject(returnStr, typeof(ReturnJson.Login), new JsonSerializerSettings
                 {
                     MissingMemberHandling = MissingMemberHandling.Ignore
@@ -253,10 +253,8 @@ namespace SydaRa
             try
             {   
                 // Registration needs no authorization code, so none is set on HttpClient.
-                var result = HttpClient.post("/register/doctor.json",
-                     "mobile=" + phone +
-                     "&password=" + pwd +
-                     "&checkCode=" + checkCode
+                var result = HttpClient.post("/register/doctor.json", "",
+                     new Dictionary<string, string> { { "mobile", phone }, { "password", pwd }, { "checkCode", checkCode } }
                      );
                 ReturnJson.register register_result = (ReturnJson.register)JavaScriptConvert.DeserializeObject(result,
                     typeof(ReturnJson.register),
@@ -708,10 +706,10 @@ namespace SydaRa
                 //处方药品有可能为空
                 json += ", \"drugs\":" + JavaScriptConvert.SerializeObject(drugList) + "}";
 
-                // Every literal null in the finished JSON text is sent as the string "无". A null
-                // drugList serializes as null, so the body then ends with "drugs":"无" instead of
-                // an empty array.
-                json = json.Replace("null", "\"无\"");
+                // Every null value in the finished JSON, but no text inside a string, is sent as "无".
+                // A null drugList serializes as null, so the body then ends with "drugs":"无" instead
+                // of an empty array.
+                json = ReplaceJsonNulls(json);
                 var result = HttpClient.postJson("/doctor/diagnosis/success.json", json);
                 return (ReturnJson.codeMsg)JavaScriptConvert.DeserializeObject(result, typeof(ReturnJson.codeMsg),
                 new JsonSerializerSettings { MissingMemberHandling = MissingMemberHandling.Ignore });
@@ -720,6 +718,26 @@ namespace SydaRa
             {
                 return null;
             }
+        }
+
+        private static string ReplaceJsonNulls(string json)
+        {
+            StringBuilder sb = new StringBuilder();
+            bool inString = false;
+            for (int i = 0; i < json.Length; i++)
+            {
+                char c = json[i];
+                if (inString)
+                {
+                    sb.Append(c);
+                    if (c == '\\' && i + 1 < json.Length) sb.Append(json[++i]);
+                    else if (c == '"') inString = false;
+                }
+                else if (c == '"') { inString = true; sb.Append(c); }
+                else if (string.CompareOrdinal(json, i, "null", 0, 4) == 0) { sb.Append("\"无\""); i += 3; }
+                else sb.Append(c);
+            }
+            return sb.ToString();
         }
 
         public String getPharmacylistbyid(String areaId)
