@@ -97,6 +97,7 @@ namespace SydaRa.UI
         private void btn_close_Click(object sender, RoutedEventArgs e)
         {//关闭
             this.Close();
+            dol.Clear();
         }
 
         private void btn_search_Click(object sender, RoutedEventArgs e)
