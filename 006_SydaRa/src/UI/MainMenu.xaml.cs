@@ -171,6 +171,7 @@ namespace SydaRa.UI
                                 catch
                                 {
                                     BraveTra.Engine.UIUtils.AlertMsg("网络不可用，请检查网络连接", 3000, 0, "", 0, true);
+                                    _loadCount = 0;
                                     return;
                                 }
                                 #endregion
@@ -182,6 +183,7 @@ namespace SydaRa.UI
                             if (!GlobalVaraManager._baseTileDic.ContainsKey(tileName))
                             {
                                 BraveTra.Engine.UIUtils.AlertMsg("功能还在开发中，敬请期待！", 3000, 0, "", 0, true);
+                                _loadCount = 0;
                                 return;
                             }
                             // A tile that needs a patient opens the patient-binding dialog instead
