@@ -186,7 +186,9 @@ namespace SydaRa.UI
                 int workHeight = WinForms.Screen.PrimaryScreen.WorkingArea.Height - 30;
                 int workWidth = WinForms.Screen.PrimaryScreen.WorkingArea.Width - 30;
                 ms.Write(bytes, 0, bytes.Length);
-                var image = System.Drawing.Image.FromStream(ms);
+                System.Drawing.Image image;
+                using (var source = System.Drawing.Image.FromStream(ms))
+                    image = new System.Drawing.Bitmap(source);
                 // The picture is fitted to the width, then to the height, keeping the ratio: a
                 // 3000x2000 image in 1890x1010 gives 1890x1260, then 1515x1010.
                 int showWidth = workWidth > image.Width ? image.Width : workWidth;
