@@ -40,6 +40,10 @@ namespace SydaRa.UI.Set
                 // stays selected.
                 cb_city.SelectedValue = null;//当省发生变化的时候，市应该被重置为没有选择。
 
+                if (cb_province.SelectedValue == null)
+                {
+                    return;
+                }
                 string province = cb_province.SelectedValue.ToString();
                 DataTable dt = new DataTable();
                 dt.Columns.Add("areaId");
@@ -63,6 +67,10 @@ namespace SydaRa.UI.Set
             {//当市改变的时候，动态加载医院
                 lb_hospital1.SelectedValue = null;//当市现在的时候，市下属的医院应该被重置为没有选择。
 
+                if (cb_city.SelectedValue == null)
+                {
+                    return;
+                }
                 string cityId = cb_city.SelectedValue.ToString();
                 var res = SeltaLix.getInstance().GetHospital(cityId, Common.HospitalFlag.市);
                 // When the service returns no items, the hospital list keeps its previous entries.
@@ -88,6 +96,10 @@ namespace SydaRa.UI.Set
             lb_hospital1.SelectionChanged += (ss, ee) =>
             {
                 //当医院发生变化的时候，动态加载科室
+                if (lb_hospital1.SelectedValue == null)
+                {
+                    return;
+                }
                 string hospitalId = lb_hospital1.SelectedValue.ToString();
                 var res = SeltaLix.getInstance().GetDept(hospitalId);
                 if (res.items == null)
