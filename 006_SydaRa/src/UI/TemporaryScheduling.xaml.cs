@@ -91,12 +91,12 @@ namespace SydaRa.UI
                 }
                 WorkManage wm = new WorkManage();
                 // Only today's shifts are checked. A conflict means the new start or end falls
-                // strictly inside a shift, or the new range encloses one. Shared endpoints do not
-                // conflict.
+                // strictly inside a shift, or the new range covers one, ends included. Shifts that
+                // only meet at an endpoint do not conflict.
                 WorkManage.sche s=wm.lastTowWeedSch.Find(sh =>sh.scheduleDay == serverTime.ToString("yyyy-MM-dd") && 
                     ((startTime.CompareTo(sh.startHour)>0 && startTime.CompareTo(sh.endHour)<0)
                     ||(endTime.CompareTo(sh.startHour)>0 && endTime.CompareTo(sh.endHour)<0)
-                    ||(startTime.CompareTo(sh.startHour)<0 && endTime.CompareTo(sh.endHour)>0) ));//与本次时间段冲突的排班
+                    ||(startTime.CompareTo(sh.startHour)<=0 && endTime.CompareTo(sh.endHour)>=0) ));//与本次时间段冲突的排班
             if(s!=null){
             UIUtils.AlertMsg("此时间段存在排班冲突,临时排班失败！", 3000);
               return;
