@@ -133,6 +133,7 @@ namespace BraveTra.Engine.Business
                 // "≤5".
                 if (LISJSValue.Equals("$$"))
                 {
+                    String FtResult = item.FRESULT_VALUE;
                     try
                     {
                         // The pattern matches any digit run anywhere in the text, so values such
@@ -141,7 +142,6 @@ namespace BraveTra.Engine.Business
                         bool isdouble = reg.IsMatch(item.FRESULT_VALUE);
                         if (isdouble)
                         {
-                            String FtResult = item.FRESULT_VALUE;
                             // Strips '<' and '>' so "<0.5" compares as 0.5; the original text is
                             // restored afterwards.
                             item.FRESULT_VALUE = FtResult.Replace('>', ' ').Replace('<', ' ').Trim();
@@ -213,6 +213,7 @@ namespace BraveTra.Engine.Business
                     {
                         // A non-numeric bound in the single-sided cases lands here and leaves
                         // isException unset.
+                        item.FRESULT_VALUE = FtResult;
                         _log.Error(e.Message);
                     }
 
@@ -264,13 +265,13 @@ namespace BraveTra.Engine.Business
             {
                 if (LISJSValue.Equals("$$"))
                 {
+                    String FtResult = item.FRESULT_VALUE;
                     try
                     {
                         Regex reg = new Regex(@"((-?\d+)(\.\d+)?)|(-?\d+)$");
                         bool isdouble = reg.IsMatch(item.FRESULT_VALUE);
                         if (isdouble)
                         {
-                            String FtResult = item.FRESULT_VALUE;
                             item.FRESULT_VALUE = FtResult.Replace('>', ' ').Replace('<', ' ').Trim();
                             if (item.FRESULT_REFERENCE.IndexOf("-", 1) > 0)
                             {
@@ -326,6 +327,7 @@ namespace BraveTra.Engine.Business
                     }
                     catch (Exception e)
                     {
+                        item.FRESULT_VALUE = FtResult;
                         _log.Error(e.Message);
                     }
                 }
