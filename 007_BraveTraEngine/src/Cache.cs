@@ -13,15 +13,18 @@ namespace BraveTra.Engine
         public static object GetCache(string key)
         {
 
-            if (string.IsNullOrEmpty(key) || !_dic.ContainsKey(key))
-                return null;
-            return _dic[key];
+            lock (_dic)
+            {
+                if (string.IsNullOrEmpty(key) || !_dic.ContainsKey(key))
+                    return null;
+                return _dic[key];
+            }
         }
         public static bool SetCache(string key, object value)
         {
             if (string.IsNullOrEmpty(key))
                 return false;
-            // Only this setter takes the lock; reads, removal and clearing do not.
+            // Reads, writes, removal and clearing all take the same lock.
             lock (_dic)
             {
                 try
@@ -45,7 +48,10 @@ namespace BraveTra.Engine
         {
             try
             {
-                _dic.Clear();
+                lock (_dic)
+                {
+                    _dic.Clear();
+                }
             }
             catch
             {
@@ -57,7 +63,10 @@ namespace BraveTra.Engine
             if (string.IsNullOrEmpty(key))
                 return false;
 
-            return _dic.Remove(key);
+            lock (_dic)
+            {
+                return _dic.Remove(key);
+            }
         }
     }
 }
