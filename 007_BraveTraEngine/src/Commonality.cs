@@ -272,11 +272,13 @@ namespace BraveTra.Engine
         {
             #region 判断网络是否正常
             // Pings the first dotted IPv4 address found in the configured service address; a
-            // host-name-only address yields an empty target.
+            // host-name-only address pings the host name of that address.
             Ping ping = new Ping();
             String EffectiveIP = @"\b(25[0-5]|2[0-4][0-9]|1[0-9][0-9]|[1-9]?[0-9])\.(25[0-5]|2[0-4][0-9]|1[0-9][0-9]|[1-9]?[0-9])\.(25[0-5]|2[0-4][0-9]|1[0-9][0-9]|[1-9]?[0-9])\.(25[0-5]|2[0-4][0-9]|1[0-9][0-9]|[1-9]?[0-9])\b";
             Regex regex = new Regex(EffectiveIP);
-            PingReply reply = ping.Send(regex.Match(Setting.NetWorkSetting.HIMAPadrress).Value, Setting.NetWorkSetting.Time);
+            Match ipMatch = regex.Match(Setting.NetWorkSetting.HIMAPadrress);
+            String pingTarget = ipMatch.Success ? ipMatch.Value : new Uri(Setting.NetWorkSetting.HIMAPadrress).Host;
+            PingReply reply = ping.Send(pingTarget, Setting.NetWorkSetting.Time);
             // Throws instead of returning null when the server does not answer the ping.
             if (reply.Status != IPStatus.Success)
             {
@@ -367,6 +369,7 @@ namespace BraveTra.Engine
                 myProcess.StartInfo.RedirectStandardError = true;
                 myProcess.StartInfo.CreateNoWindow = true;
                 myProcess.Start();
+                myProcess.BeginOutputReadLine();
                 string str = cmd;
                 myProcess.StandardInput.WriteLine(str);
                 myProcess.StandardInput.WriteLine("exit");
@@ -378,8 +381,8 @@ namespace BraveTra.Engine
                     time++;
                     myProcess.WaitForExit(1000);
                 }
-                // Standard output is redirected but never read, so a command writing a lot of
-                // output can block.
+                // Standard output is redirected and drained in the background, so a command writing
+                // a lot of output does not block.
                 String result = myProcess.StandardError.ReadToEnd();
                 myProcess.StandardError.Close();
                 if (String.IsNullOrEmpty(result))
