@@ -207,6 +207,7 @@ namespace BraveTra.Engine
             if (_CureHisDownloading == 0)
             {
                 _globalEntityOriginal = entity;
+                _ListSta.Clear();
             }
 
             if (!isInServer)
@@ -538,6 +539,8 @@ namespace BraveTra.Engine
             catch (Exception ex)
             {
                 _log.Error("---------------下载服务：Ser_Cure_His.PAT_previous_treatment_ResponseRecord 接口错误[" + _globalEntity.FID + "]--------------" + ex.Message + "\r\n" + ex.StackTrace);
+                _maxCureHisCount = 0;
+                _CureHisDownloading = 0;
 
                 AddPatient(_globalEntity);
 
@@ -768,13 +771,13 @@ namespace BraveTra.Engine
 
         #region 历次诊疗数据
         /// <summary>
-        /// The visit list is fetched once and cached in _patientEntityList, so later calls reuse
-        /// it. The call also writes CureHis.xml.
+        /// The visit list is fetched on each top-level call and cached in _patientEntityList, so
+        /// the visit passes reuse it. The call also writes CureHis.xml.
         /// </summary>
         private void DownloadCureHis(string downLoadPath)
         {
             CH _ch = new CH();
-            if (_patientEntityList == null || _patientEntityList.Count == 0)
+            if (_CureHisDownloading == 0 || _patientEntityList == null || _patientEntityList.Count == 0)
             {
                 _patientEntityList = _ch.GetCureHis(_globalEntity.HospitalNumber, downLoadPath + "/CureHis.xml", true);
             }
