@@ -112,6 +112,7 @@ namespace BraveTra.Engine
             catch (Exception ex)
             {
                 RuntimeInfo.IsDownload = false;
+                if (!(ex is ThreadAbortException)) _CurrentDownload = null;
                 _log.Error("下载队列下载时发生错误：" + ex.Message + "\r\n" + ex.StackTrace);
             }
         }
