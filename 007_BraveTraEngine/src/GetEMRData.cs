@@ -156,9 +156,10 @@ namespace BraveTra.Engine
                     string reData = string.Empty;
                     foreach (proc_emr_get_all_ResponseRecord record in responseData.response)
                     {
-                        // Every record's CDATYPE must be one of the keys added above. Any other
-                        // type makes the indexer throw, and the catch below turns the whole call
-                        // into an empty string.
+                        // Records whose CDATYPE is not one of the keys added above are skipped,
+                        // because no script variable exists for them.
+                        if (record.CDATYPE == null || !emrLists.ContainsKey(record.CDATYPE))
+                            continue;
                         if (emrLists[record.CDATYPE] == null)
                             emrLists[record.CDATYPE] = new List<proc_emr_get_all_ResponseRecord>();
                         emrLists[record.CDATYPE].Add(record);
