@@ -9,7 +9,7 @@ namespace NetFwTypeLib
     /// COM view of a program entry in the firewall's authorized list; DispIds must match the type
     /// library or late-bound calls reach the wrong member.
     /// </summary>
-    [ComImport, Guid("B5E64FFA-C2C5-444E-A301-FB5E00018050"), TypeLibType((short) 0x10c0)]
+    [ComImport, Guid("B5E64FFA-C2C5-444E-A301-FB5E00018050"), TypeLibType((short) 0x10c0), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface INetFwAuthorizedApplication
     {
         [DispId(1)]
@@ -26,7 +26,7 @@ namespace NetFwTypeLib
     /// <summary>
     /// Collection of authorized programs; entries are keyed by their image file path.
     /// </summary>
-    [Guid("644EFD52-CCF9-486C-97A2-39F352570B30"), TypeLibType((short) 0x1040), ComImport]
+    [Guid("644EFD52-CCF9-486C-97A2-39F352570B30"), TypeLibType((short) 0x1040), ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface INetFwAuthorizedApplications : IEnumerable
     {
         [DispId(2)]
@@ -54,7 +54,7 @@ namespace NetFwTypeLib
         NetFwTypeLib.INetFwPolicy LocalPolicy { [DispId(1)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
-    [Guid("E0483BA0-47FF-4D9C-A6D6-7741D0B195F7"), TypeLibType((short) 0x10c0), ComImport]
+    [Guid("E0483BA0-47FF-4D9C-A6D6-7741D0B195F7"), TypeLibType((short) 0x10c0), ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface INetFwOpenPort
     {
         [DispId(1)]
@@ -78,7 +78,7 @@ namespace NetFwTypeLib
     /// <summary>
     /// Globally opened ports; an entry is identified by port number together with protocol.
     /// </summary>
-    [Guid("C0E9D7FA-E07E-430A-B19A-090CE82D92E2"), ComImport, TypeLibType((short) 0x1040)]
+    [Guid("C0E9D7FA-E07E-430A-B19A-090CE82D92E2"), ComImport, TypeLibType((short) 0x1040), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface INetFwOpenPorts : IEnumerable
     {
         [DispId(2)]
@@ -101,7 +101,7 @@ namespace NetFwTypeLib
         NetFwTypeLib.INetFwProfile CurrentProfile { [DispId(1)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
-    [Guid("174A0DDA-E9F9-449D-993B-21AB667CA456"), ComImport, TypeLibType((short) 0x1040)]
+    [Guid("174A0DDA-E9F9-449D-993B-21AB667CA456"), ComImport, TypeLibType((short) 0x1040), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface INetFwProfile
     {
         /// <summary>
