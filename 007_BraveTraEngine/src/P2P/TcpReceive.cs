@@ -68,6 +68,8 @@ namespace BraveTra.Engine.P2P
                 {
                     //创建可以双向传输的Socket
                     Socket s = _tcp.AcceptSocket();
+                    try
+                    {
                     //获取远程IP地址
                     string remoteEndPoint = s.RemoteEndPoint.ToString();
                     //每次获取的数据包大小
@@ -87,6 +89,15 @@ namespace BraveTra.Engine.P2P
                         //显示监听消息
                         if (showPrompt != null) showPrompt(recivedString, remoteEndPoint);
                         _log.Debug("Listening Message:" + message);
+                    }
+                    }
+                    catch (SocketException ex)
+                    {
+                        _log.Error("receive failed.." + ex.ToString());
+                    }
+                    finally
+                    {
+                        s.Close();
                     }
                 }
             }
