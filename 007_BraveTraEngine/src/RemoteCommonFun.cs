@@ -107,9 +107,9 @@ namespace BraveTra.Engine
                     return _deptList;
                 }
                 string serverJson = QueryData(ServerUrl + "GetUsers", "");
-                // If the server returns "null", the result is null and the next Count check
-                // throws.
-                _deptList = JavaScriptConvert.DeserializeObject<List<DeptModel>>(serverJson);
+                // If the server returns "null", an empty list is kept so the next access
+                // requests again.
+                _deptList = JavaScriptConvert.DeserializeObject<List<DeptModel>>(serverJson) ?? new List<DeptModel>();
                 return _deptList;
             }
 
