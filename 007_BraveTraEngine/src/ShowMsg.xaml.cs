@@ -78,6 +78,7 @@ namespace BraveTra.Engine
 
             }
             if (top != 0) Top = top;
+            if (timer != null) timer.Stop();
             timer = new Timer(time);
             timer.Elapsed += new System.Timers.ElapsedEventHandler(timer_Elapsed);
             timer.Start();
@@ -87,7 +88,7 @@ namespace BraveTra.Engine
 
         void timer_Elapsed(object sender, ElapsedEventArgs e)
         {
-            timer.Stop();
+            ((Timer)sender).Stop();
             this.Dispatcher.Invoke(DispatcherPriority.Normal, new Action(() =>
             {
                 Hide();
