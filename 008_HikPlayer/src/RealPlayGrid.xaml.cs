@@ -104,6 +104,7 @@ namespace HikPlayer
 
             // The list is only replaced once validation passes; after a failed call, Release still
             // sees the earlier controls.
+            if (_rpcList != null) foreach (var rpc in _rpcList) rpc.InnerControl.Release();
             _rpcList = new List<RealPlayCtrlEx>();
             RealPlayCtrlEx rpcEx;
 
