@@ -42,9 +42,9 @@ namespace HikPlayer
             tb_tele_Control.Width = this.Width - 50;
             bot_lbl.Width = this.Width;
             string pstr = AppDomain.CurrentDomain.BaseDirectory + "/htmlSrc/images/";
-            img_bg.ImageSource = new BitmapImage(new Uri(pstr + "/banner_bg.jpg", UriKind.Relative));
-            lbl_img_MinWindown.ImageSource = new BitmapImage(new Uri(pstr + "/min.jpg", UriKind.Relative));
-            lbl_img_MaxWindown.ImageSource = new BitmapImage(new Uri(pstr + "/reduction.jpg", UriKind.Relative));
+            img_bg.ImageSource = new BitmapImage(new Uri(pstr + "/banner_bg.jpg", UriKind.Absolute));
+            lbl_img_MinWindown.ImageSource = new BitmapImage(new Uri(pstr + "/min.jpg", UriKind.Absolute));
+            lbl_img_MaxWindown.ImageSource = new BitmapImage(new Uri(pstr + "/reduction.jpg", UriKind.Absolute));
             BindBridge();
         }
         private void BindBridge()
@@ -441,9 +441,17 @@ namespace HikPlayer
         public void RemoveTelepanelByIndex(int index)
         {
             
-                 // Only the list entry goes; the control stays in contentGrid and keeps its grid
-                 // cell.
+                 // The control leaves contentGrid with its preview stopped, and the remaining
+                 // panels are moved to the cells their new indexes fix.
+                 var removed = _panels[index];
+                 removed.telePanel._rpc.StopPreview();
+                 this.contentGrid.Children.Remove(removed.telePanel);
                  _panels.RemoveAt(index);
+                 for (int i = 0; i < _panels.Count; i++)
+                 {
+                     Grid.SetRow(_panels[i].telePanel, i % _count);
+                     Grid.SetColumn(_panels[i].telePanel, i / _count);
+                 }
            
         }
         /// <summary>
@@ -480,9 +488,9 @@ namespace HikPlayer
                 else
                 {
                     // With _count under 2 this branch is not reached for 2 panels; with 3 or more
-                    // rows, 3 panels go here and leave Height unchanged.
-                    if (_panels.Count == 2)
-                        this.Height = cellHeight * 2 + _titleHeight;
+                    // rows, the height follows the number of panels.
+                    if (_panels.Count >= 2)
+                        this.Height = cellHeight * _panels.Count + _titleHeight;
                     if (_panels.Count < 2)
                         this.Height = cellHeight + _titleHeight;
                     this.mainScrollViewer.VerticalScrollBarVisibility = ScrollBarVisibility.Hidden;
