@@ -103,7 +103,7 @@ namespace HikPlayer
 
             //load images
             var str = System.AppDomain.CurrentDomain.BaseDirectory + "/htmlSrc/images/";
-            doc_log.ImageSource = new BitmapImage(new Uri(str + "/doc_log.png", UriKind.Relative));
+            doc_log.ImageSource = new BitmapImage(new Uri(str + "/doc_log.png", UriKind.Absolute));
             doc_name.Text = docname;
         }
         #endregion
