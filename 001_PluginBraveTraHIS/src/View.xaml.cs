@@ -32,11 +32,15 @@ namespace Plugin.BraveTra.HIS
                                                      "/htmlSrc/main/exam/index.html");
                 gridTest.Children.Clear();
                 gridTest.Children.Add(_webCtrlStudyRecord);
-                _webCtrlStudyRecord.Loaded += (s, args) =>
+                UrlEventHandler onDataReady = null;
+                onDataReady = (s, args) =>
                 {
+                    var ctrl = (WebControl)s;
+                    ctrl.DocumentReady -= onDataReady;
                     _log.Debug(jsonData);
-                    _webCtrlStudyRecord.ExecuteJavascript(jsonData);
+                    ctrl.ExecuteJavascript(jsonData);
                 };
+                _webCtrlStudyRecord.DocumentReady += onDataReady;
                 _webCtrlStudyRecord.DocumentReady += InitStudyRecordWebControlOnDocumentReady;
             }
             catch (Exception e)
