@@ -15,9 +15,12 @@ namespace BraveTra.Engine
                 return null;
             // An empty or null key reads as a missing entry, so a stored null and an absent key
             // both return null.
-            if (_dic.ContainsKey(key))
-                return _dic[key];
-            return null;
+            lock (_dic)
+            {
+                if (_dic.ContainsKey(key))
+                    return _dic[key];
+                return null;
+            }
         }
         public static bool SetCache(string key, object value)
         {
@@ -44,7 +47,10 @@ namespace BraveTra.Engine
         {
             try
             {
-                _dic.Clear();
+                lock (_dic)
+                {
+                    _dic.Clear();
+                }
             }
             catch { }
         }
@@ -53,7 +59,10 @@ namespace BraveTra.Engine
         {
             if (string.IsNullOrEmpty(key))
                 return false;
-            return _dic.Remove(key);
+            lock (_dic)
+            {
+                return _dic.Remove(key);
+            }
         }
     }
 }
