@@ -167,7 +167,9 @@ namespace SydaRa.UI
                 int screenWidth = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width - 30 ; //系统桌面的宽度
                 //把图片写入流
                 ms.Write(btImage, 0, btImage.Length);
-                System.Drawing.Image image = System.Drawing.Image.FromStream(ms) as System.Drawing.Image;
+                System.Drawing.Image image;
+                using (var source = System.Drawing.Image.FromStream(ms))
+                    image = new System.Drawing.Bitmap(source);
                 int ViewWidth = screenWidth > image.Width ? image.Width : screenWidth;
                 int ViewHeight = ViewWidth * image.Height / image.Width;
                 if (screenHeight < ViewHeight)

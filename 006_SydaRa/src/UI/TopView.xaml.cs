@@ -898,7 +898,9 @@ namespace SydaRa.UI
                 int maxH = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height - 30;
                 int maxW = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width - 30;
                 ms.Write(imgArr, 0, imgArr.Length);
-                System.Drawing.Image i = System.Drawing.Image.FromStream(ms);
+                System.Drawing.Image i;
+                using (var source = System.Drawing.Image.FromStream(ms))
+                    i = new System.Drawing.Bitmap(source);
                 // Images smaller than the area keep their own width. They are never enlarged.
                 int b_w = (maxW > i.Width ? i.Width : maxW);
                 int b_h = b_w * i.Height / i.Width;
