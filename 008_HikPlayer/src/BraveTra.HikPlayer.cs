@@ -98,6 +98,7 @@ namespace HikPlayer
                 return false;
             }
 
+            if (_rpcList != null) foreach (var old in _rpcList) old.Release();
             _rpcList = new List<RealPlayCtrl>();
 
             int i = 0;
