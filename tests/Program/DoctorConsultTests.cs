@@ -90,6 +90,18 @@ namespace BraveTra.Tests.Program
         }
 
         [Fact]
+        public void SaveDiagnosisKeepsTheWordNullInTheTextAndSendsNoDrugsAsNone()
+        {
+            replies["/doctor/diagnosis/success.json"] = "{\"code\":\"0\"}";
+
+            SeltaLix.getInstance().setAuthentication("tok-d").SaveDiagnosis("D2", "null test", "上感", "多喝水", null);
+
+            var body = JObject.Parse(requests[0].Body);
+            Assert.Equal("null test", (string)body["doctorComplain"]);
+            Assert.Equal("无", (string)body["drugs"]);
+        }
+
+        [Fact]
         public void DiagnosisFailSendsTheReasonAndGivesTheReply()
         {
             replies["/doctor/diagnosis/fail.json"] = "{\"code\":\"0\",\"message\":\"已退诊\"}";

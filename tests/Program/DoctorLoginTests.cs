@@ -93,6 +93,18 @@ namespace BraveTra.Tests.Program
         }
 
         [Fact]
+        public void APasswordWithAnAmpersandReachesTheServerWhole()
+        {
+            replies["/login/doctor"] = "{\"code\":\"1\",\"message\":\"密码错误\"}";
+
+            Doctor.getInstance().login("13800000000", "a&b=1+2", "ab12");
+
+            var body = JObject.Parse(requests[0].Body);
+            Assert.Equal("a&b=1+2", (string)body["password"]);
+            Assert.Equal("ab12", (string)body["captcha"]);
+        }
+
+        [Fact]
         public void TheCaptchaSessionGoesWithTheLogin()
         {
             replies["/login/doctor"] = "{\"code\":\"1\",\"message\":\"验证码错误\"}";

@@ -40,6 +40,7 @@ namespace BraveTra.Tests.Services
         [InlineData("<5", "5", "1")]
         [InlineData("<=5", ">6", "1")]
         [InlineData("≤5", "5", null)]
+        [InlineData(">abc", "<0.5", null)]
         public void DollarFormReadsRangesAndOneSidedBounds(string reference, string value, string flag)
         {
             Assert.Equal(flag, Flag("$$", reference, value));
