@@ -44,7 +44,7 @@ namespace SydaRa.UI
                 // The dispatcher runs this synchronously, so filePath is set and the control is
                 // placed before the method returns.
                 System.Windows.Application.Current.Dispatcher.Invoke(
-                (System.Windows.Threading.DispatcherPriority)System.Windows.Threading.DispatcherPriority.Normal,
+                System.Windows.Threading.DispatcherPriority.Normal,
                 new Action(() =>
                 {
                     // MainMenuModel "0" or empty selects MainMenu.html, and "1" selects
@@ -100,7 +100,7 @@ namespace SydaRa.UI
                     // ContextIdle priority lets pending layout and render work run before
                     // readiness is checked.
                     System.Windows.Application.Current.Dispatcher.Invoke(
-                    (System.Windows.Threading.DispatcherPriority)System.Windows.Threading.DispatcherPriority.ContextIdle, 
+                    System.Windows.Threading.DispatcherPriority.ContextIdle, 
                     new Action(() =>
                     {
                         if (_webCtrlMain.IsDocumentReady)
