@@ -370,8 +370,7 @@ namespace BraveTra.Engine
                 myProcess.StartInfo.CreateNoWindow = true;
                 myProcess.Start();
                 myProcess.BeginOutputReadLine();
-                string str = cmd;
-                myProcess.StandardInput.WriteLine(str);
+                myProcess.StandardInput.WriteLine(cmd);
                 myProcess.StandardInput.WriteLine("exit");
                 Int32 time = 0;
                 // Waits up to about three seconds; a longer command is still running when standard
