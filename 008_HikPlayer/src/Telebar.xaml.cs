@@ -35,8 +35,8 @@ namespace HikPlayer
             // Rows per column is however many 320-pixel panels fit under the title area on the
             // primary screen, e.g. (1080 - 60) / 320 = 3; integer division drops the remainder.
             _count = (Convert.ToInt32(System.Windows.SystemParameters.PrimaryScreenHeight) - _titleHeight) / _v_height;
-            this.Loaded += new RoutedEventHandler(MainWindow_Loaded);
-            this.Closing += new CancelEventHandler(MainWindow_Closing);
+            this.Loaded += new RoutedEventHandler(Telebar_Loaded);
+            this.Closing += new CancelEventHandler(Telebar_Closing);
             _panels = new List<TelepanelEntity>();
             ChangeHeight(_v_height);
             tb_tele_Control.Width = this.Width - 50;
@@ -98,7 +98,7 @@ namespace HikPlayer
             });
         }
 
-        void MainWindow_Closing(object sender, CancelEventArgs e)
+        void Telebar_Closing(object sender, CancelEventArgs e)
         {
             // Position and hidden text are written on close so ReloadLocation can put the window
             // back at the next start.
@@ -111,7 +111,7 @@ namespace HikPlayer
             _settings.WinLocation = new System.Windows.Point(this.Left, this.Top);
             _settings.Save();
         }
-        void MainWindow_Loaded(object sender, RoutedEventArgs e)
+        void Telebar_Loaded(object sender, RoutedEventArgs e)
         {
             // The stored position is applied first and then clamped, so a saved spot that no
             // longer fits the screen is pulled back inside it.
