@@ -304,7 +304,7 @@ namespace SydaRa {
 
         /// <summary>
         /// Here kv is the parameter, which hides the static header dictionary. It only supplies
-        /// body fields, and every value is written as a JSON string, e.g. {"page":"1"}.
+        /// body fields, and every value is written as an escaped JSON string, e.g. {"page":"1"}.
         /// </summary>
         public static string post(string strUrl, string postData, Dictionary<string, string> kv = null) {
             try {
@@ -321,7 +321,7 @@ namespace SydaRa {
                     if(validator.IsMatch(postData)) {
                         sb.Append("{");
                         foreach(Match m in validator.Matches(postData)) {
-                            sb.Append("\"").Append(m.Groups["key"].Value.TrimStart(new char[] { '&' })).Append("\":\"").Append(m.Groups["value"].Value).Append("\"").Append(",");
+                            sb.Append("\"").Append(m.Groups["key"].Value.TrimStart(new char[] { '&' })).Append("\":").Append(Newtonsoft.Json.JsonConvert.ToString(m.Groups["value"].Value)).Append(",");
                         }
                         // A length above 1 means at least one pair was written, so the trailing
                         // comma is dropped. An empty dictionary yields "{}".
@@ -335,7 +335,7 @@ namespace SydaRa {
                 else {
                     sb.Append("{");
                     foreach(String key in kv.Keys) {
-                        sb.Append("\"").Append(key).Append("\":\"").Append(kv[key].ToString()).Append("\"").Append(",");
+                        sb.Append("\"").Append(key).Append("\":").Append(Newtonsoft.Json.JsonConvert.ToString(kv[key].ToString())).Append(",");
                     }
                     if(sb.Length > 1)
                         sb.Remove(sb.Length - 1, 1);
@@ -439,7 +439,7 @@ namespace SydaRa {
                     if(validator.IsMatch(postData)) {
                         sb.Append("{");
                         foreach(Match m in validator.Matches(postData)) {
-                            sb.Append("\"").Append(m.Groups["key"].Value.TrimStart(new char[] { '&' })).Append("\":\"").Append(m.Groups["value"].Value).Append("\"").Append(",");
+                            sb.Append("\"").Append(m.Groups["key"].Value.TrimStart(new char[] { '&' })).Append("\":").Append(Newtonsoft.Json.JsonConvert.ToString(m.Groups["value"].Value)).Append(",");
                         }
                         if(sb.Length > 1)
                             sb.Remove(sb.Length - 1, 1);
@@ -451,7 +451,7 @@ namespace SydaRa {
                 else {
                     sb.Append("{");
                     foreach(String key in kv.Keys) {
-                        sb.Append("\"").Append(key).Append("\":\"").Append(kv[key].ToString()).Append("\"").Append(",");
+                        sb.Append("\"").Append(key).Append("\":").Append(Newtonsoft.Json.JsonConvert.ToString(kv[key].ToString())).Append(",");
                     }
                     if(sb.Length > 1)
                         sb.Remove(sb.Length - 1, 1);

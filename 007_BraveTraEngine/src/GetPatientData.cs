@@ -62,6 +62,8 @@ namespace BraveTra.Engine
                 foreach (var item in pathList)
                 {
                     PatientEntity patientEntity = new XmlSerialize().DeserializeToModel<PatientEntity>(item + "\\PatientEntity.xml", true);
+                    // A file that does not deserialize is left out of the list.
+                    if (patientEntity == null) continue;
                     // A missing Lastime means the patient is still in hospital, so the stay is
                     // counted up to now.
                     if (patientEntity != null && string.IsNullOrEmpty(patientEntity.Lastime))
@@ -94,11 +96,11 @@ namespace BraveTra.Engine
         /// </summary>
         private static void GetLocalData(List<string> strList, List<string> varList)
         {
-            // The alert does not stop execution; GetDirectories then throws when the folder is
-            // missing.
+            // A missing folder is alerted and gives no patients.
             if (!Directory.Exists(importDataPath))
             {
                 UIUtils.AlertMsg("不存在路径：" + importDataPath);
+                return;
             }
             string[] directoryArr = Directory.GetDirectories(importDataPath);
             //存储架构化存储的患者的路径列表

@@ -8,14 +8,21 @@ namespace BraveTra.Engine
     /// </summary>
     public class XmlSerialize
     {
-        /// <summary>读取XML文件；文件不存在时返回 null，格式错误时抛出异常</summary>
+        /// <summary>读取XML文件；文件不存在或不能反序列化时返回 null</summary>
         public T DeserializeToModel<T>(string path, bool isDataFile = false) where T : class
         {
             if (string.IsNullOrEmpty(path) || !File.Exists(path))
                 return null;
             using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
             {
-                return (T)new XmlSerializer(typeof(T)).Deserialize(fs);
+                try
+                {
+                    return (T)new XmlSerializer(typeof(T)).Deserialize(fs);
+                }
+                catch (System.InvalidOperationException)
+                {
+                    return null;
+                }
             }
         }
 

@@ -682,8 +682,8 @@ namespace HikPlayer
             {
                 foreach (var rpc in _rpcList)
                     rpc.Release();
+                ClosePtzControl();
             }
-            ClosePtzControl();
             if (m_bInitSDK)
             {
                 HCNetSDK.NET_DVR_Cleanup();

@@ -24,17 +24,19 @@ namespace BraveTra.Tests.Engine
                 Assert.True(new TcpSend().TcpSendData("3", "会诊", "127.0.0.1"));
                 SessionUser.FID = "U2";
                 Assert.True(new TcpSend().TcpSendData("1035", "x", "127.0.0.1"));
-                for (int i = 0; i < 50 && got.Count < 2; i++) Thread.Sleep(100);
+                Assert.True(new TcpSend().TcpSendData("3", new string('长', 400), "127.0.0.1"));
+                for (int i = 0; i < 50 && got.Count < 3; i++) Thread.Sleep(100);
             }
             finally
             {
                 receive._listenerRun = false;
                 receive.Stop();
             }
-            Assert.Equal(2, got.Count);
+            Assert.Equal(3, got.Count);
             Assert.StartsWith("{'Version':'001','Time':'", got[0]);
             Assert.EndsWith("','UserID':'U1','Type':'3','Msg':'会诊'}", got[0]);
             Assert.EndsWith("','UserID':'U2','Type':'1035','Msg':'x'}", got[1]);
+            Assert.EndsWith("','Type':'3','Msg':'" + new string('长', 400) + "'}", got[2]);
         }
 
         [Fact]

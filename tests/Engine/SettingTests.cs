@@ -22,7 +22,7 @@ namespace BraveTra.Tests.Engine
         }
 
         [Fact]
-        public void MissingFilesGiveTheRemoteDefaultAndNullForTheRest()
+        public void MissingOrUnreadableFilesGiveTheRemoteDefaultAndNullForTheRest()
         {
             string none = Path.Combine(RuntimeConfig.Dir, "absent");
             Setting._AppSettingRemotePath = none + "/RemoteSetting.xml";
@@ -34,6 +34,11 @@ namespace BraveTra.Tests.Engine
             Assert.Null(Setting.RemoteSetting.ServerPort);
             Assert.Null(Setting.CommonSetting);
             Assert.Null(Setting.PACSSetting);
+
+            // A file that does not read is treated as missing.
+            Setting._AppSettingRemotePath = RuntimeConfig.Write("UnreadableRemoteSetting.xml", "<RemoteSetting><ServerPort>9000");
+            Setting.RefreshSetting();
+            Assert.Null(Setting.RemoteSetting.ServerPort);
         }
     }
 }

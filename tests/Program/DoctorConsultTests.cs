@@ -63,6 +63,10 @@ namespace BraveTra.Tests.Program
             Assert.Equal("/doctor/consult/replySend.json", requests[0].Path);
             Assert.Equal("{\"content\":\"多喝水\",\"diagnosisId\":\"D1\",\"picListString\":\"\"}", requests[0].Body);
             Assert.Equal("r-31", id);
+
+            // Quotes and backslashes in the text reach the server as the same text.
+            SeltaLix.getInstance().SendMsg("D1", null, "说\"好\" C:\\a");
+            Assert.Equal("说\"好\" C:\\a", (string)JObject.Parse(requests[1].Body)["content"]);
         }
 
         [Fact]

@@ -314,14 +314,14 @@ namespace SydaRa.UI
 
         private static System.Collections.Generic.IList<BraveTra.Engine.Ser_GetPatientInfo.PROC_OR_GETPATIENTINFO_ResponseRecord> _PatientBaseInfo = null;
         static System.Threading.ThreadStart dr;
+        System.Threading.Thread _patientInfoThread;
         /// <summary>
         /// 获取病人基本信息
         /// </summary>
         private void GetPatientInfo()
         {
             // The patient records load on a background thread and are assigned to the static
-            // _PatientBaseInfo. BindPatientData does not wait for it, so the records may still be
-            // null when ShowSta runs.
+            // _PatientBaseInfo. BindPatientData waits for it before ShowSta runs.
             dr = () =>
             {
                 //获取病人基本信息
@@ -346,7 +346,8 @@ namespace SydaRa.UI
                
             };
             // As a background thread it does not keep the process alive on exit.
-            new System.Threading.Thread(dr) { IsBackground = true }.Start();
+            _patientInfoThread = new System.Threading.Thread(dr) { IsBackground = true };
+            _patientInfoThread.Start();
         }
 
         private void ShowSta()
@@ -356,8 +357,7 @@ namespace SydaRa.UI
             lock (mylock)
             {
                 // Does nothing unless both the counts and the patient records are present. The
-                // records come from the thread started in GetPatientInfo, which may not have
-                // finished yet.
+                // records come from the thread started in GetPatientInfo.
                 if (_dicSta != null && _PatientBaseInfo != null)
                 {
                     if (_PatientBaseInfo != null && _PatientBaseInfo.Count > 0)
@@ -421,7 +421,7 @@ namespace SydaRa.UI
             }
             GetStaAll();
             //3. 基本信息数据跟统计数据合并后 传给前端
-          
+            _patientInfoThread.Join();
             ShowSta();
             if (_dicSta != null)
             {

@@ -43,12 +43,12 @@ namespace SydaRa.UI
                     _onLineWebCtrlPatientList.Source = new Uri("file:///" + AppDomain.CurrentDomain.BaseDirectory + @"/htmlSrc/main/upload2/index.html");
                     this.gridPatientList.Children.Clear();
                     this.gridPatientList.Children.Add(_onLineWebCtrlPatientList);
+                    _onLineWebCtrlPatientList.DocumentReady += InitWebControlOnDocumentReady;
                 }
                 catch (Exception installWebCtrlException)
                 {
                     _log.Error(installWebCtrlException.Message + ";" + installWebCtrlException.StackTrace);
                 }
-                _onLineWebCtrlPatientList.DocumentReady += InitWebControlOnDocumentReady;
             }
         }
 

@@ -1932,8 +1932,10 @@ namespace SydaRa.UI
                                 if (dealDetail != null)
                                 {
                                     // The fee is converted from hundredths as in the create page,
-                                    // so "1250" is shown as "12.5".
-                                    dealDetail.diagnosisFee = (int.Parse(dealDetail.diagnosisFee) / 100.0).ToString();
+                                    // so "1250" is shown as "12.5"; a missing or non-integer fee is
+                                    // shown as it came.
+                                    int fee;
+                                    if (int.TryParse(dealDetail.diagnosisFee, out fee)) dealDetail.diagnosisFee = (fee / 100.0).ToString();
                                     System.Windows.Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                                     {
                                         _webDealWith.LoadURL(new Uri("file:///" + System.AppDomain.CurrentDomain.BaseDirectory + "/htmlSrc/main/remote/html/rpHistory.html"));

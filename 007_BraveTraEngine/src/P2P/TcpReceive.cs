@@ -74,10 +74,12 @@ namespace BraveTra.Engine.P2P
                     string remoteEndPoint = s.RemoteEndPoint.ToString();
                     //每次获取的数据包大小
                     byte[] b = new byte[1024];
-                    //将网络缓冲区中最近可用字节读入到 b 参数指定的数据缓冲区中，并指定数据读取 b.Length 的一个长度
-                    int k = s.Receive(b);
+                    //发送方写完即关闭连接：逐块读到连接关闭为止，整条消息再转字符串
+                    System.IO.MemoryStream all = new System.IO.MemoryStream();
+                    int k;
+                    while ((k = s.Receive(b)) > 0) all.Write(b, 0, k);
                     //字节转字符串,移除所有的Empty字符
-                    string recivedString = Encoding.UTF8.GetString(b, 0, b.Length).Replace("\0", "");
+                    string recivedString = Encoding.UTF8.GetString(all.ToArray()).Replace("\0", "");
                     //拼接监听消息：IP-消息
                     string message = "<" + remoteEndPoint + ">" + recivedString;
                     if (string.IsNullOrEmpty(recivedString))
